@@ -1,0 +1,28 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Removes its object four seconds after it first updates.
+/// </summary>
+[System.Serializable]
+public class destroyjanafirst : MonoBehaviour 
+{
+	public bool calldead=true;
+	
+	public virtual void Update () 
+	{
+		if(calldead)
+		{
+			calldead=false;
+			StartCoroutine(dead());
+		}
+	}
+	
+	public virtual IEnumerator dead()
+	{		
+		yield return new WaitForSeconds(4);
+		
+		Destroy(gameObject);
+		calldead=true;
+	}
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Warning marker that, after 1 s, is replaced by a claw strike at the same spot.
+/// </summary>
+public class fezclawwarning : MonoBehaviour {
+	public Transform clawhit;
+
+	public virtual void  Update (){
+	Vector3 pos = transform.position;
+	pos.z = -0.5f;
+	transform.position = pos;
+	pos = transform.position;
+	pos.y = 4;
+	transform.position = pos;
+	// Started each frame, so each frame's coroutine may spawn another clawhit before the object is
+	// gone.
+	StartCoroutine("DestroyAfter");
+	}
+	
+	
+	public virtual IEnumerator DestroyAfter(){
+		yield return new WaitForSeconds(1);
+		Instantiate(clawhit, transform.position, Quaternion.identity);
+		Destroy(gameObject);
+	}
+	
+	
+}
