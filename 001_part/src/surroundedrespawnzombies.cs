@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Spawns regular enemies every zmbInterval seconds, a boss every bosszmbInterval seconds while
-/// prefs.bzcount is 0, and each unlocked helper on its own prefs-driven interval. Every spawn point
+/// prefs.bzcount is false (no boss alive), and each unlocked helper on its own prefs-driven interval. Every spawn point
 /// is looked up by name, so the scene must contain active objects with exactly these names.
 /// </summary>
 [System.Serializable]
@@ -53,8 +53,8 @@ public class surroundedrespawnzombies : MonoBehaviour
 	float spawn;
 	
 	/// <summary>
-	/// The boss timer is only re-armed inside the bzcount == 0 branch. While a boss is alive the
-	/// timer is left alone, so a new boss can appear on the first frame after bzcount returns to 0.
+	/// The boss timer is only re-armed inside the !bzcount branch. While a boss is alive the
+	/// timer is left alone, so a new boss can appear on the first frame after bzcount turns false.
 	/// </summary>
 	float bosszmbInterval = 50.0F;
 	float bossspawn;
@@ -268,9 +268,9 @@ public class surroundedrespawnzombies : MonoBehaviour
 		GameObject respawn4 = GameObject.Find("respawn4");
 		GameObject respawn5 = GameObject.Find("respawn5");
 
-		// A boss is only attempted when prefs.bzcount is 0. This code never changes bzcount; it
-		// relies on other code to count live bosses.
-		if (prefs.bzcount == 0) {     if (Time.time > bossspawn){
+		// A boss is only attempted while prefs.bzcount is false. This code never changes bzcount;
+		// it relies on the bosses to set it while one is alive.
+		if (!prefs.bzcount) {     if (Time.time > bossspawn){
 			
 			// Only plvl values of 10, 20 and so on up to 100 have cases. Any other level spawns no
 			// boss, yet bossspawn is still pushed 50 seconds ahead.

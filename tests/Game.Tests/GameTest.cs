@@ -1,0 +1,57 @@
+// The scene helper every test class derives from: a fresh scene, time, PlayerPrefs and prefs
+// statics for each test, and small calls to lay out objects and drive them as the engine would.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class GameTest
+{
+	static readonly FieldInfo[] statics = typeof(prefs).GetFields(BindingFlags.Static | BindingFlags.Public);
+	static readonly object[] initial;
+	int laid;
+
+	static GameTest()
+	{
+		Environment.SetEnvironmentVariable("PLAYERPREFS_PATH", Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId + ".txt"));
+		initial = statics.Select(f => f.GetValue(null)).ToArray();
+	}
+
+	protected GameTest()
+	{
+		EngineHost.Reset();
+		PlayerPrefs.DeleteAll();
+		for (int i = 0; i < statics.Length; i++) statics[i].SetValue(null, initial[i]);
+		FGLEnhance.outcome = AdOutcome.Unavailable;
+		AdsorbAds.outcome = AdOutcome.Unavailable;
+		UnityEngine.Random.Seed(1);
+		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+	}
+
+	// A scene object with the parts the scripts read, each at its own spot so a tap hits it alone.
+	protected GameObject Obj(string name, float? x = null, float y = -50)
+	{
+		var o = new GameObject(name);
+		o.transform.position = new Vector3(x ?? 3 * laid++ - 60, y, 0);
+		o.AddComponent<Collider>();
+		o.AddComponent<SpriteRenderer>();
+		o.AddComponent<AudioSource>();
+		o.AddComponent<Animator>();
+		o.AddComponent<TextMesh>();
+		return o;
+	}
+
+	protected T Script<T>(string name) where T : MonoBehaviour, new() => (GameObject.Find(name) ?? Obj(name)).AddComponent<T>();
+
+	protected static void Seconds(float seconds) => EngineHost.Frames((int)Math.Round(seconds / EngineHost.FrameSeconds));
+
+	protected static void Tap(string name)
+	{
+		EngineHost.Touch(name);
+		EngineHost.Frames(1);
+	}
+}
