@@ -210,9 +210,7 @@ public class musclezombie : MonoBehaviour
         {
             this.life = 0;
             prefs.Zombiescreen--;
-            // This class increments `smusclekills`, while `musclezombienew` decrements it on
-            // death.
-            prefs.smusclekills++;
+            prefs.smusclekills--;
             this.gothit = true;
             Destroy(base.gameObject);
             Instantiate(this.deadz, base.transform.position, Quaternion.identity);
@@ -221,7 +219,7 @@ public class musclezombie : MonoBehaviour
         {
             this.life = 0;
             prefs.Zombiescreen--;
-            prefs.smusclekills++;
+            prefs.smusclekills--;
             this.gothit = true;
             Destroy(base.gameObject);
             Instantiate(this.deadze, base.transform.position, Quaternion.identity);
