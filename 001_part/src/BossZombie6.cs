@@ -188,9 +188,9 @@ void Update () {
 
       GameObject zombieDead = GameObject.Find("zdeadAudio");
       GameObject breakzombieSfx2=GameObject.Find("breakAudio");
-          // At y 4.5 or lower the boss counts as having reached the player. It awards 40 gold,
+          // Above y 4.5 the boss counts as having reached the player. It awards 40 gold,
           // costs one player life and despawns.
-          if(transform.position.y <= 4.5f){
+          if(transform.position.y > 4.5f){
               breakzombieSfx2.GetComponent<AudioSource>().Play();
               life=0;
               Instantiate(pblood, new Vector3(0,0,0), Quaternion.identity);
