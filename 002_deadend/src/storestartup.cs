@@ -135,12 +135,12 @@ public class storestartup : MonoBehaviour
 		PlayerPrefs.SetInt ("helper1",prefs.helper1);
 		PlayerPrefs.SetFloat ("helper1spawn",prefs.helper1spawn);
 		PlayerPrefs.SetInt ("helper1ups",prefs.helper1ups);
-		PlayerPrefs.SetInt ("helper2",prefs.helper1);
-		PlayerPrefs.SetFloat ("helper2spawn",prefs.helper1spawn);
-		PlayerPrefs.SetInt ("helper2ups",prefs.helper1ups);
-		PlayerPrefs.SetInt ("helper3",prefs.helper1);
-		PlayerPrefs.SetFloat ("helper3spawn",prefs.helper1spawn);
-		PlayerPrefs.SetInt ("helper3ups",prefs.helper1ups);
+		PlayerPrefs.SetInt ("helper2",prefs.helper2);
+		PlayerPrefs.SetFloat ("helper2spawn",prefs.helper2spawn);
+		PlayerPrefs.SetInt ("helper2ups",prefs.helper2ups);
+		PlayerPrefs.SetInt ("helper3",prefs.helper3);
+		PlayerPrefs.SetFloat ("helper3spawn",prefs.helper3spawn);
+		PlayerPrefs.SetInt ("helper3ups",prefs.helper3ups);
 		
 	}
 }
