@@ -25,9 +25,6 @@ public class BastilleUpgrade : MonoBehaviour
 
     void Update()
     {
-        // This looks up "PurchaseNotificationBastille", while upgrade3 and bastilleUpgrade move
-        // "PurchaseNotification". The "buttonNo" handler therefore moves a different object than
-        // the one that was shown.
         GameObject purchasenotification = GameObject.Find("PurchaseNotificationBastille");
         Vector3 peace = new Vector3(0.65f, -1.89f, 0);
         Vector3 silence = new Vector3(0.65f, 100, 0);
@@ -70,7 +67,7 @@ public class BastilleUpgrade : MonoBehaviour
     /// </summary>
     void upgrade3()
     {
-        GameObject purchasenotification = GameObject.Find("PurchaseNotification");
+        GameObject purchasenotification = GameObject.Find("PurchaseNotificationBastille");
         Vector3 peace = new Vector2(0.65f, -1.89f);
         purchasenotification.transform.position = peace;
         // Set here, but no code in this class reads it.

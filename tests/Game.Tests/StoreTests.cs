@@ -68,6 +68,46 @@ public class StoreTests : GameTest
 	}
 
 	[Fact]
+	public void B2_HireAndUpgradeHelpers()
+	{
+		prefs.gold = 5000;
+		Shop<store>(Panel.Concat(new[] { "purchasegold1", "purchasegold3", "upgrade4" }).ToArray());
+		Tap("purchasegold1");
+		Assert.Equal(("Cost each: 2,000G", -1.89f), (TextOf("costtxt"), Y("PurchaseNotification")));
+		Tap("buttonYes");
+		Tap("upgrade4");
+		Assert.Equal("Cost: 2,000G", TextOf("costtxt"));
+		Tap("buttonYes");
+		Tap("purchasegold3");
+		Tap("buttonYes");
+		Assert.Equal(new[] { 1000, 1, 1, 0, 0, 1 }, new[] { prefs.gold, prefs.helper2num, PlayerPrefs.GetInt("helper2num"), prefs.helper1num, PlayerPrefs.GetInt("helper1num"), prefs.helper4ups });
+		Assert.Equal((48f, 100f), (prefs.helper4spawn, Y("PurchaseNotification")));
+		Tap("ContinueBut");
+		Seconds(1.1f);
+		Assert.Equal(("loadselect", 1, 1000), (Application.loadedLevelName, PlayerPrefs.GetInt("helper4ups"), PlayerPrefs.GetInt("gold")));
+
+		NextScene();
+		prefs.helper1 = 1;
+		Shop<BastilleUpgrade>("PurchaseNotification", "PurchaseNotificationBastille", "upgrade3", "buttonYesBastille", "buttonNo");
+		Tap("upgrade3");
+		Assert.Equal(-1.89f, Y("PurchaseNotificationBastille"));
+		Tap("buttonNo");
+		Assert.Equal(100f, Y("PurchaseNotificationBastille"));
+		prefs.gold = 2500;
+		Tap("buttonYesBastille");
+		Assert.Equal((500, 1, 48f), (prefs.gold, prefs.helper1ups, prefs.helper1spawn));
+
+		NextScene();
+		prefs.helper2 = 1;
+		prefs.gold = 1000;
+		Shop<ObertUpgrade>("PurchaseNotification", "PurchaseNotificationObert", "upgrade1", "buttonYesObert", "buttonNo");
+		Tap("upgrade1");
+		Assert.Equal(("Cost: 1,000G", -1.89f), (GameObject.Find("costtxt").GetComponent<Text>().text, Y("PurchaseNotificationObert")));
+		Tap("buttonYesObert");
+		Assert.Equal((0, 1, 38f), (prefs.gold, prefs.helper2ups, prefs.helper2spawn));
+	}
+
+	[Fact]
 	public void B3_PowerUpUpgrades()
 	{
 		prefs.gold = 8000;
