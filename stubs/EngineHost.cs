@@ -95,6 +95,7 @@ namespace UnityEngine
 			urls.Clear();
 			errors.Clear();
 			quit = false;
+			Purchasing.UnityPurchasing.paid = false;
 		}
 	}
 }

@@ -82,7 +82,7 @@ namespace UnityEngine.Purchasing
 
 	public static class UnityPurchasing
 	{
-		static bool paid;
+		internal static bool paid;
 
 		// A test's own call: the next purchase goes through once.
 		public static void LetNextPurchaseThrough() => paid = true;
