@@ -1,0 +1,115 @@
+using UnityEngine;
+using Xunit;
+
+public class HazardTests : GameTest
+{
+	readonly GameObject player;
+
+	// The objects the hazards and pickups look up by name.
+	public HazardTests()
+	{
+		foreach (string name in new[] { "ouchAudio", "poisonAudio", "thrownbody", "stonelaunchAudio", "rockAudio", "gotpowerupAudio", "coin", "Player1" })
+			Obj(name);
+		player = Tagged("Player");
+	}
+
+	GameObject Tagged(string tag)
+	{
+		GameObject o = Obj(tag);
+		o.tag = tag;
+		return o;
+	}
+
+	static T Asset<T>(string name) where T : MonoBehaviour, new()
+	{
+		GameObject o = EngineHost.Prefab(name);
+		o.AddComponent<Collider>();
+		o.AddComponent<AudioSource>();
+		o.AddComponent<Animator>();
+		return o.AddComponent<T>();
+	}
+
+	static GameObject Clone(string name) => GameObject.Find(name + "(Clone)");
+
+	static void Hit(GameObject a, GameObject b)
+	{
+		EngineHost.Contact(a, b);
+		EngineHost.Frames(1);
+	}
+
+	// A player's shot: the bullet script gives the weapon of what it hits.
+	void Shoot(GameObject target)
+	{
+		GameObject shot = Tagged("bullet");
+		shot.AddComponent<bullet>().explosion = Asset<explosion>("blast").transform;
+		Hit(shot, target);
+	}
+
+	[Fact]
+	public void D6_EnemyAttacksAndHazards()
+	{
+		GameObject thrower = Obj("thrower");
+		var fz = thrower.AddComponent<functionfzattack>();
+		var mz = thrower.AddComponent<functionmzattack>();
+		var boss = thrower.AddComponent<functionbossattacks>();
+		Transform bits = Asset<destroyhand>("bits").transform;
+		var hand = Asset<flyinghand>("hand");
+		var foot = Asset<flyingfoot>("foot");
+		var stone = Asset<flyingrock>("stone");
+		var rock = Asset<rock1>("rock");
+		var claw = Asset<fezclawwarning>("claw");
+		var acidball = Asset<acidball>("acidball");
+		fz.hand = hand.transform;
+		fz.foot = foot.transform;
+		fz.claw = claw.transform;
+		mz.stone = stone.transform;
+		boss.rock1 = rock.transform;
+		boss.acidball = acidball.transform;
+		hand.destroyhand = foot.destroyfoot = stone.destroyrock = rock.destroyrock = bits;
+		rock.target = player.transform;
+		claw.clawhit = Asset<fezclawhit>("clawhit").transform;
+		acidball.acid = Asset<aciddrop>("acid").transform;
+		acidball.target = Tagged("topacid").transform;
+		prefs.thrown = 4;
+
+		foreach (var (attack, clone, by) in new[] { ("handattack", "hand", player), ("handattack", "hand", Tagged("bullet")),
+			("footattack", "foot", player), ("footattack", "foot", Tagged("explode")), ("stoneattack", "stone", player),
+			("stoneattack", "stone", Tagged("explode")), ("rockattack1", "rock", player), ("rockattack1", "rock", Tagged("explode")) })
+		{
+			int life = prefs.plife = 5;
+			thrower.SendMessage(attack);
+			EngineHost.Frames(1);
+			Hit(Clone(clone), by);
+			Assert.Null(Clone(clone));
+			Assert.Equal(by == player ? life - 1 : life, prefs.plife);
+		}
+		Assert.Equal(0, prefs.thrown);
+		Assert.NotNull(Clone("bits"));
+
+		prefs.plife = 3;
+		thrower.SendMessage("clawattack");
+		Seconds(1.1f);
+		Assert.Null(Clone("claw"));
+		Hit(Clone("clawhit"), player);
+		thrower.SendMessage("acidballattack");
+		Hit(Clone("acidball"), GameObject.Find("topacid"));
+		Assert.Null(Clone("acidball"));
+		Hit(Clone("acid"), player);
+		Assert.Equal(1, prefs.plife);
+
+		// The exploding zombie's corpse lets out three poison clouds.
+		var corpse = Script<ezdead>("ezdead");
+		var up = Asset<poisonup>("up");
+		var left = Asset<poisonleft>("left");
+		var right = Asset<poisonright>("right");
+		(corpse.poisonup, corpse.poisonleft, corpse.poisonright) = (up.transform, left.transform, right.transform);
+		up.pexplode = up.poisonhit = left.pexplode = left.poisonhit = right.pexplode = right.poisonhit = bits;
+		Seconds(1.4f);
+		Hit(Clone("up"), player);
+		Hit(Clone("left"), Tagged("bullet"));
+		Hit(Clone("right"), Tagged("explode"));
+		Assert.Equal(0, prefs.plife);
+		Assert.Null(Clone("up") ?? Clone("left") ?? Clone("right"));
+		Assert.Empty(EngineHost.errors);
+	}
+}
