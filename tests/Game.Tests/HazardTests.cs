@@ -45,6 +45,13 @@ public class HazardTests : GameTest
 		Hit(shot, target);
 	}
 
+	T Pickup<T>(string name, string tag) where T : MonoBehaviour, new()
+	{
+		T pickup = Script<T>(name);
+		pickup.tag = tag;
+		return pickup;
+	}
+
 	[Fact]
 	public void D6_EnemyAttacksAndHazards()
 	{
@@ -110,6 +117,61 @@ public class HazardTests : GameTest
 		Hit(Clone("right"), Tagged("explode"));
 		Assert.Equal(0, prefs.plife);
 		Assert.Null(Clone("up") ?? Clone("left") ?? Clone("right"));
+		Assert.Empty(EngineHost.errors);
+	}
+
+	[Fact]
+	public void D7_PowerUpsAndPickups()
+	{
+		var rocketpu = Pickup<rocketpu>("rocketpu", "rocket");
+		var mg = Pickup<machinegunpu>("machinegunpu", "rifle");
+		var bomb = Pickup<bombpu>("bombpu", "bomb");
+		var life = Pickup<lifeup>("lifeup", "lifeup");
+		var kit = Script<healkit>("healkit");
+		var gold = Script<addgold>("addgold");
+		var food = Script<addfood>("addfood");
+		var plane = Asset<planemove>("plane");
+		var drop = Asset<dropbomb>("dropbomb");
+		mg.bulletanim = Asset<explosion>("flash").transform;
+		drop.explode = Asset<explosion>("boom").transform;
+		mg.dutertemg = Asset<MGKit>("MGKit").transform;
+		bomb.plane = plane.transform;
+		plane.bombdrop = drop.transform;
+		life.heal = kit.heal = Asset<Heal>("heal").transform;
+		gold.coinup = Asset<coinmove>("coinup").gameObject;
+		Tagged("gold").transform.position = gold.transform.position + Vector3.up * 10;
+		EngineHost.Frames(1);
+		(prefs.plife, prefs.mgmoreammo, prefs.gold, prefs.foods) = (1, 80, 0, 30);
+
+		Shoot(rocketpu.gameObject);
+		Assert.Equal((2, 3, 0), (prefs.weapon, prefs.rocketammo, prefs.rifleammo));
+		Shoot(mg.gameObject);
+		Assert.Equal((1, 0, 80), (prefs.weapon, prefs.rocketammo, prefs.rifleammo));
+		(prefs.weapon, prefs.rifleammo) = (0, 0);
+		Hit(Clone("MGKit"), player);
+		Assert.Equal((1, 80), (prefs.weapon, prefs.rifleammo));
+		Assert.Null(Clone("MGKit"));
+
+		Shoot(bomb.gameObject);
+		Assert.Equal(7.7f, Clone("plane").transform.position.x, 0.001f);
+		Hit(Clone("plane"), Tagged("end"));
+		Seconds(0.6f);
+		Assert.Equal(1, Clone("boom").GetComponent<AudioSource>().plays);
+
+		Shoot(life.gameObject);
+		Hit(kit.gameObject, player);
+		Assert.Equal(3, prefs.plife);
+		Assert.NotNull(Clone("heal"));
+		Assert.Null(GameObject.Find("healkit"));
+
+		Shoot(gold.gameObject);
+		Shoot(food.gameObject);
+		Assert.Equal((550, 29), (prefs.gold, prefs.foods));
+		Assert.Null(GameObject.Find("addgold") ?? GameObject.Find("addfood"));
+		Seconds(0.2f);
+		Assert.InRange(Clone("coinup").transform.position.y, -48, -42);
+		Hit(Clone("coinup"), GameObject.Find("gold"));
+		Assert.Null(Clone("coinup"));
 		Assert.Empty(EngineHost.errors);
 	}
 }
