@@ -174,4 +174,101 @@ public class HazardTests : GameTest
 		Assert.Null(Clone("coinup"));
 		Assert.Empty(EngineHost.errors);
 	}
+
+	[Theory]
+	[InlineData("hand", "explode", 0.1f)]
+	[InlineData("hand", "deadzone", 0.1f)]
+	[InlineData("hand", null, 22)]
+	[InlineData("foot", "bullet", 0.1f)]
+	[InlineData("foot", "deadzone", 0.1f)]
+	[InlineData("foot", null, 22)]
+	public void ThrownLimb_FreesItsSlotOnce(string kind, string by, float seconds)
+	{
+		var fz = Script<functionfzattack>("thrower");
+		var hand = Asset<flyinghand>("hand");
+		var foot = Asset<flyingfoot>("foot");
+		(fz.hand, fz.foot) = (hand.transform, foot.transform);
+		hand.destroyhand = foot.destroyfoot = Asset<destroyhand>("bits").transform;
+		prefs.thrown = 1;
+		fz.gameObject.SendMessage(kind + "attack");
+		if (by != null)
+			EngineHost.Contact(Clone(kind), Tagged(by), by == "deadzone" ? "OnTriggerExit" : "OnTriggerEnter");
+		Seconds(seconds);
+		Assert.Null(Clone(kind));
+		Assert.Equal(0, prefs.thrown);
+	}
+
+	[Theory]
+	[InlineData(9, 50)]
+	[InlineData(10, 100)]
+	[InlineData(29, 500)]
+	[InlineData(30, 1000)]
+	[InlineData(49, 5000)]
+	[InlineData(50, 10000)]
+	[InlineData(69, 50000)]
+	[InlineData(70, 100000)]
+	public void AddGold_PaysByLevelTier(int plvl, int gold)
+	{
+		(prefs.plvl, prefs.gold) = (plvl, 0);
+		var pickup = Script<addgold>("addgold");
+		pickup.coinup = EngineHost.Prefab("coinup");
+		Hit(pickup.gameObject, player);
+		Assert.Equal(0, prefs.gold);
+		Shoot(pickup.gameObject);
+		Assert.Equal(gold, prefs.gold);
+	}
+
+	// Below the most life a pickup adds the whole healup, uncapped; at the most it adds nothing.
+	[Theory]
+	[InlineData(3, 3)]
+	[InlineData(2, 5)]
+	public void Heal_OnlyBelowMostLife(int plife, int after)
+	{
+		(prefs.maxlife1, prefs.healup) = (3, 3);
+		var life = Pickup<lifeup>("lifeup", "lifeup");
+		var kit = Script<healkit>("healkit");
+		life.heal = kit.heal = Asset<Heal>("heal").transform;
+		EngineHost.Frames(1);
+		prefs.plife = plife;
+		Shoot(life.gameObject);
+		Assert.Equal(after, prefs.plife);
+		prefs.plife = plife;
+		Hit(kit.gameObject, player);
+		Assert.Equal(after, prefs.plife);
+	}
+
+	// A shot power-up pops out, hides at z 100 with its collider off, and comes back after its wait.
+	[Theory]
+	[InlineData("rocketpu", "bullet", 36)]
+	[InlineData("rocketpu", "rocketbullet", 31)]
+	[InlineData("machinegunpu", "bullet", 36)]
+	[InlineData("machinegunpu", "rocketbullet", 31)]
+	[InlineData("bombpu", "bullet", 51)]
+	[InlineData("lifeup", "bullet", 41)]
+	[InlineData("lifeup", "rocketbullet", 36)]
+	public void ShotPowerUp_HidesThenReturns(string kind, string by, float seconds)
+	{
+		Transform fx = Asset<explosion>("fx").transform;
+		MonoBehaviour pickup = kind switch
+		{
+			"rocketpu" => Script<rocketpu>(kind),
+			"machinegunpu" => Script<machinegunpu>(kind),
+			"bombpu" => Script<bombpu>(kind),
+			_ => Script<lifeup>(kind),
+		};
+		if (pickup is machinegunpu mg)
+			(mg.bulletanim, mg.dutertemg) = (fx, fx);
+		if (pickup is bombpu bomb)
+			bomb.plane = fx;
+		EngineHost.Frames(1);
+		Hit(pickup.gameObject, Tagged(by));
+		Seconds(seconds - 0.5f);
+		Assert.Equal(100, pickup.transform.position.z);
+		Assert.False(pickup.GetComponent<Collider>().enabled);
+		Seconds(1);
+		Assert.Equal(0, pickup.transform.position.z);
+		Assert.True(pickup.GetComponent<Collider>().enabled);
+		Assert.InRange(pickup.transform.position.y, -3, 3);
+		Assert.Empty(EngineHost.errors);
+	}
 }
