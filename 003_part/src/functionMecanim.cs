@@ -79,7 +79,7 @@ public class functionMecanim : MonoBehaviour
 
 	
 	/// <summary>
-	/// Unlike pistolshot, this does not check prefs.shoot, and it fires from the pistolboxl object.
+	/// Unlike pistolshot, this does not check prefs.shoot, and it fires from the pistolboxr object.
 	/// </summary>
 	public void pistolshotright()
 	{
@@ -87,24 +87,24 @@ public class functionMecanim : MonoBehaviour
 		GameObject pistolbox = GameObject.Find("pistolbox") as GameObject;
 		GameObject pistolboxl = GameObject.Find("pistolboxl") as GameObject;
 		
-		Instantiate(pistol, pistolboxl.transform.position, pistolboxl.transform.rotation);
+		Instantiate(pistol, pistolboxr.transform.position, pistolboxr.transform.rotation);
 		
 		if (prefs.spreadpowerup == 1)
 		{
-			Instantiate(bullet2, pistolboxl.transform.position, Quaternion.identity);
-			Instantiate(bullet3, pistolboxl.transform.position, Quaternion.identity);
-			Instantiate(bullet4, pistolboxl.transform.position, Quaternion.identity);
-			Instantiate(bullet5, pistolboxl.transform.position, Quaternion.identity);
+			Instantiate(bullet2, pistolboxr.transform.position, Quaternion.identity);
+			Instantiate(bullet3, pistolboxr.transform.position, Quaternion.identity);
+			Instantiate(bullet4, pistolboxr.transform.position, Quaternion.identity);
+			Instantiate(bullet5, pistolboxr.transform.position, Quaternion.identity);
 		}
 		
 		
 		if (prefs.plvl >= 10) {prefs.shootinterval++;}
 		if ((prefs.shootinterval)>=10)
 		{			
-			if (prefs.plvl >= 10) {Instantiate(bullet2, pistolboxl.transform.position, Quaternion.identity);}
-			if (prefs.plvl >= 15) {Instantiate(bullet3, pistolboxl.transform.position, Quaternion.identity);}
-			if (prefs.plvl >= 20) {Instantiate(bullet4, pistolboxl.transform.position, Quaternion.identity);}
-			if (prefs.plvl >= 25) {Instantiate(bullet5, pistolboxl.transform.position, Quaternion.identity);}
+			if (prefs.plvl >= 10) {Instantiate(bullet2, pistolboxr.transform.position, Quaternion.identity);}
+			if (prefs.plvl >= 15) {Instantiate(bullet3, pistolboxr.transform.position, Quaternion.identity);}
+			if (prefs.plvl >= 20) {Instantiate(bullet4, pistolboxr.transform.position, Quaternion.identity);}
+			if (prefs.plvl >= 25) {Instantiate(bullet5, pistolboxr.transform.position, Quaternion.identity);}
 			
 			prefs.shootinterval = 0;
 		}
