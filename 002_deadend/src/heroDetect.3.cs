@@ -464,7 +464,7 @@ public partial class heroDetect : MonoBehaviour {
                         }
                         else { }
                         // The tutorial turret panel is moved off-screen rather than destroyed. At
-                        // step 3 this path adds 2 to prefs.helper3, not to helper3num.
+                        // step 3 this path adds 2 Lara helpers to helper3num.
                         GameObject turretbutsdestroy = GameObject.Find("turretbutstutorial(Clone)");
                         turretbutsdestroy.transform.position = helperecialption;
                         turretsummon = false;
@@ -474,7 +474,7 @@ public partial class heroDetect : MonoBehaviour {
                             case 3:
                                 Instantiate(callforhelp, new Vector3(0, 0, 0), Quaternion.identity);
                                 tutorial = 4;
-                                prefs.helper3 += 2;
+                                prefs.helper3num += 2;
                                 break;
                         }
                     }
