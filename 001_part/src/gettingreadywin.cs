@@ -31,7 +31,7 @@ public class gettingreadywin : MonoBehaviour
 	OnLoad(); // LOAD DATA ON START =D
 	
 	// Set after OnLoad so the loaded values cannot overwrite this level's requirement.
-	prefs.sfemalekills = 20;
+	prefs.scrawlerkills = 20;
 	call = true;
 	prefs.dead = true;
     }  
