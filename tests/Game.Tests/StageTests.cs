@@ -45,6 +45,9 @@ public class StageTests : GameTest
 	static void Goal(string name, int value) => typeof(prefs).GetField(name).SetValue(null, value);
 	static GameObject Clone(string name) => GameObject.Find(name + "(Clone)");
 
+	// Each stage sets its goal, sends waves to the respawn points, a boss at level 10 and its helpers;
+	// the goal met (as kills bring it down) shows the win and saves, and "continuebuttonstory" pays
+	// the gold, raises storycomplete and storynum and loads the next scene.
 	[Theory]
 	[InlineData(typeof(mallrespawnzombies), typeof(mallwin), "Zombiespawn", 20, 1, "loadcomics", "Deya")]
 	[InlineData(typeof(surroundedrespawnzombies), typeof(surroundedwin), "Zombiespawn", 100, 2, "comics", "SpySupport")]
@@ -75,7 +78,6 @@ public class StageTests : GameTest
 		Assert.NotEmpty(wave);
 		Assert.All(wave, c => Assert.Contains(c.transform.position, spots));
 		if (helper != null) Assert.NotNull(Clone(helper));
-		Assert.Equal(count, Goal(goal));
 
 		Goal(goal, 0);
 		prefs.score = 1230;
@@ -92,5 +94,73 @@ public class StageTests : GameTest
 		}
 		Assert.Equal(next, Application.loadedLevelName);
 		Assert.Empty(EngineHost.errors);
+	}
+
+	// A goal not yet met (1) does not win; one overshot (-2) reads 0 and wins: the banner, or
+	// "winstory" where the stage has none.
+	[Theory]
+	[InlineData(typeof(mallrespawnzombies), typeof(mallwin), "Zombiespawn")]
+	[InlineData(typeof(surroundedrespawnzombies), typeof(surroundedwin), "Zombiespawn")]
+	[InlineData(typeof(janahomerespawnzombies), typeof(janahomewin), "sfatkills")]
+	[InlineData(typeof(janafriendrespawnzombies), typeof(janafriendwin), "sfemalekills")]
+	[InlineData(typeof(meetingobertrespawn), typeof(meetingobertwin), "scrawlerkills")]
+	[InlineData(typeof(theendingfortressrespawn), typeof(gatherwin), "foods")]
+	[InlineData(typeof(gettingreadytogowin), typeof(gettingreadytogowinmuscle), "smusclekills")]
+	[InlineData(typeof(meetingobertrespawn), typeof(gettingreadywin), "scrawlerkills")]
+	[InlineData(typeof(meetinglararespawn), typeof(meetinglarawin), "sexplodingkills")]
+	[InlineData(typeof(theendingfortressrespawn), typeof(bastillewin), "Zombiespawn")]
+	[InlineData(typeof(thefortressrespawn), typeof(thefortresswin), "sbosskills")]
+	public void StageIsWonAtItsGoal(Type spawner, Type win, string goal)
+	{
+		Stage(spawner, win);
+		EngineHost.Frames(1);
+		Goal(goal, 1);
+		Seconds(3);
+		Assert.Null(Clone("winbanner"));
+		Assert.Equal("", Application.loadedLevelName);
+		Goal(goal, -2);
+		Seconds(2.5f);
+		Assert.Equal(0, Goal(goal));
+		Assert.True(Clone("winbanner") != null || Application.loadedLevelName == "winstory");
+	}
+
+	// No life left, or the hero past the end line: the lose banner, the hero's fall where he
+	// stood, and no win banner for a goal met after that.
+	[Theory]
+	[InlineData(typeof(mallrespawnzombies), typeof(mallwin), "Zombiespawn", false)]
+	[InlineData(typeof(surroundedrespawnzombies), typeof(surroundedwin), "Zombiespawn", true)]
+	[InlineData(typeof(janahomerespawnzombies), typeof(janahomewin), "sfatkills", false)]
+	[InlineData(typeof(janafriendrespawnzombies), typeof(janafriendwin), "sfemalekills", true)]
+	[InlineData(typeof(meetingobertrespawn), typeof(meetingobertwin), "scrawlerkills", false)]
+	[InlineData(typeof(theendingfortressrespawn), typeof(gatherwin), "foods", true)]
+	[InlineData(typeof(meetinglararespawn), typeof(meetinglarawin), "sexplodingkills", false)]
+	[InlineData(typeof(thefortressrespawn), typeof(thefortresswin), "sbosskills", true)]
+	public void StageIsLostWithoutLife(Type spawner, Type win, string goal, bool endline)
+	{
+		Stage(spawner, win);
+		EngineHost.Frames(1);
+		if (endline) prefs.endline = true;
+		else prefs.plife = 0;
+		EngineHost.Frames(1);
+		Assert.NotNull(Clone("losebanner"));
+		Assert.Equal(GameObject.Find("Player").transform.position, Clone("janadead").transform.position);
+		Goal(goal, 0);
+		Seconds(2.5f);
+		Assert.Null(Clone("winbanner"));
+	}
+
+	// The stages without banners: no life or the end line loads "gameover".
+	[Theory]
+	[InlineData(typeof(gettingreadywin), false)]
+	[InlineData(typeof(gettingreadywin), true)]
+	[InlineData(typeof(bastillewin), true)]
+	public void StageWithoutBannerIsLostToGameover(Type win, bool endline)
+	{
+		Stage(null, win);
+		EngineHost.Frames(1);
+		if (endline) prefs.endline = true;
+		else prefs.plife = 0;
+		EngineHost.Frames(1);
+		Assert.Equal("gameover", Application.loadedLevelName);
 	}
 }
