@@ -36,9 +36,9 @@ public class whatroad : MonoBehaviour
 					var rfortress = GameObject.Find("rfortress");
 
 					// The integer overload of Random.Range never returns its upper bound, so this
-					// yields a whole number from 0 to 5. It is stored in a float, so the equality
+					// yields a whole number from 0 to 6. It is stored in a float, so the equality
 					// checks below compare exact whole values.
-					randomroad = UnityEngine.Random.Range(0,6);
+					randomroad = UnityEngine.Random.Range(0,7);
 
 					// 1
 

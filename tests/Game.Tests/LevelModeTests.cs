@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -221,5 +222,20 @@ public class LevelModeTests : GameTest
 		else EngineHost.Contact(zombie, cause == "bite" ? loop.gameObject : line.gameObject);
 		EngineHost.Frames(1);
 		Assert.Equal(scene, Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void Road_AnyOfTheSevenSceneriesCanBePicked()
+	{
+		string[] sceneries = { "rroad", "rforest", "rhighway", "rforest2", "rhighway2", "rstreet", "rfortress" };
+		foreach (string name in sceneries) Obj(name);
+		var picked = new HashSet<string>();
+		for (int i = 0; i < 60; i++)
+		{
+			Script<whatroad>("road" + i);
+			EngineHost.Frames(1);
+			picked.Add(sceneries.Single(name => GameObject.Find(name).transform.position.y == 1));
+		}
+		Assert.Equal(sceneries.Length, picked.Count);
 	}
 }
