@@ -31,23 +31,20 @@ public class maindetect : MonoBehaviour
         prefs.cameback = 0;
         Time.timeScale = 1;
         prefs.loadingg = false;
-        // Overwrites any saved gold with 5000 each time the menu loads, so a balance earned in
-        // play or from the like bonus does not survive a return to the menu.
-        prefs.gold = 5000;
         // Throws NullReferenceException if no object named "settingsiconh" is in the scene.
         GameObject dang = GameObject.Find("settingsiconh");
         Vector3 dango = new Vector3(0, 0, 0);
         dang.transform.position = dango;
-        // Value 0 shows "Mute on" with volume 0, and 1 shows "Mute off" with volume 1, which is
-        // the reverse of what the "mute" toggle in Update writes for the same values. Any other
-        // value leaves the label and volume untouched.
+        // Value 1 shows "Mute on" with volume 0, and 0 shows "Mute off" with volume 1, as the
+        // "mute" toggle in Update writes them. Any other value leaves the label and volume
+        // untouched.
         switch (prefs.soundset)
         {
-            case 0:
+            case 1:
                 mutetxt.GetComponent<TextMesh>().text = "Mute on";
                 AudioListener.volume = 0;
                 break;
-            case 1:
+            case 0:
                 mutetxt.GetComponent<TextMesh>().text = "Mute off";
                 AudioListener.volume = 1;
                 break;
@@ -159,8 +156,8 @@ public class maindetect : MonoBehaviour
                     }
                     if (go.name == "mute")
                     {
-                        // After a tap, soundset 1 means muted and 0 means sound on; the opposite
-                        // of the mapping in Start.
+                        // After a tap, soundset 1 means muted and 0 means sound on, the mapping
+                        // Start shows.
                         switch (prefs.soundset)
                         {
                             case 0:

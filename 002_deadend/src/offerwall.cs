@@ -128,7 +128,7 @@ public class offerwall : MonoBehaviour {
 						var url = "https://www.facebook.com/sharer/sharer.php?u=" + System.Uri.EscapeUriString(placetoGo);
 						Application.OpenURL (url);
 						prefs.ratedgame = 4;
-						Destroy (ratenote);
+						Destroy (sharenote);
 						
 					}
 					

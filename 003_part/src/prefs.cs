@@ -40,7 +40,7 @@ public class prefs : MonoBehaviour {
     /// saved.
     /// </summary>
     public static int tutorial = 1;
-    public static int soundset = 1;
+    public static int soundset;
 
     public static int loadthisscreen;
 
