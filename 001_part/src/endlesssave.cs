@@ -172,10 +172,10 @@ public class endlesssave : MonoBehaviour
         PlayerPrefs.SetInt("helper1ups",prefs.helper1ups);
         PlayerPrefs.SetInt("helper2",prefs.helper2);
         PlayerPrefs.SetFloat("helper2spawn",prefs.helper2spawn);
-        PlayerPrefs.SetInt("helper2ups",prefs.helper1ups);
+        PlayerPrefs.SetInt("helper2ups",prefs.helper2ups);
         PlayerPrefs.SetInt("helper3",prefs.helper3);
         PlayerPrefs.SetFloat("helper3spawn",prefs.helper3spawn);
-        PlayerPrefs.SetInt("helper3ups",prefs.helper1ups);
+        PlayerPrefs.SetInt("helper3ups",prefs.helper3ups);
 
     	PlayerPrefs.SetInt("kills",prefs.kills);
     	PlayerPrefs.SetInt("killsachieve",prefs.killsachieve);
@@ -238,10 +238,10 @@ public class endlesssave : MonoBehaviour
         prefs.helper1ups=PlayerPrefs.GetInt("helper1ups");
         prefs.helper2=PlayerPrefs.GetInt("helper2");
         prefs.helper2spawn=PlayerPrefs.GetFloat("helper2spawn");
-        prefs.helper1ups=PlayerPrefs.GetInt("helper2ups");
+        prefs.helper2ups=PlayerPrefs.GetInt("helper2ups");
         prefs.helper3=PlayerPrefs.GetInt("helper3");
         prefs.helper3spawn=PlayerPrefs.GetFloat("helper3spawn");
-        prefs.helper1ups=PlayerPrefs.GetInt("helper3ups");
+        prefs.helper3ups=PlayerPrefs.GetInt("helper3ups");
 
     	prefs.kills=PlayerPrefs.GetInt("kills");
     	prefs.killsachieve=PlayerPrefs.GetInt("killsachieve");

@@ -133,7 +133,6 @@ public class firsttimecheck : MonoBehaviour
 			
 			prefs.helper1	   = PlayerPrefs.GetInt("helper1",0);
 			prefs.helper1spawn= PlayerPrefs.GetFloat("helper1spawn",50);
-			// This read of helper1ups is overwritten further down by the "plife" value.
 			prefs.helper1ups=      PlayerPrefs.GetInt("helper1ups");
 			
 			
@@ -151,9 +150,7 @@ public class firsttimecheck : MonoBehaviour
 			prefs.helper4ups=   PlayerPrefs.GetInt("helper4ups");
 			
 			
-			// Assigns the player life count of 3 into helper1ups, replacing the value read
-			// earlier.
-			prefs.helper1ups	   = PlayerPrefs.GetInt("plife",3);
+			prefs.plife	   = PlayerPrefs.GetInt("plife",3);
 			
 			
 			prefs.kills	   = PlayerPrefs.GetInt("kills",0);

@@ -100,12 +100,12 @@ public class loadprefs : MonoBehaviour
 		PlayerPrefs.SetInt("helper1", prefs.helper1);
 		PlayerPrefs.SetFloat("helper1spawn", prefs.helper1spawn);
 		PlayerPrefs.SetInt("helper1ups", prefs.helper1ups);
-		PlayerPrefs.SetInt("helper2", prefs.helper1);
-		PlayerPrefs.SetFloat("helper2spawn", prefs.helper1spawn);
-		PlayerPrefs.SetInt("helper2ups", prefs.helper1ups);
-		PlayerPrefs.SetInt("helper3", prefs.helper1);
-		PlayerPrefs.SetFloat("helper3spawn", prefs.helper1spawn);
-		PlayerPrefs.SetInt("helper3ups", prefs.helper1ups);
+		PlayerPrefs.SetInt("helper2", prefs.helper2);
+		PlayerPrefs.SetFloat("helper2spawn", prefs.helper2spawn);
+		PlayerPrefs.SetInt("helper2ups", prefs.helper2ups);
+		PlayerPrefs.SetInt("helper3", prefs.helper3);
+		PlayerPrefs.SetFloat("helper3spawn", prefs.helper3spawn);
+		PlayerPrefs.SetInt("helper3ups", prefs.helper3ups);
 	}
 	public virtual void OnLoad()
 	{
@@ -124,12 +124,12 @@ public class loadprefs : MonoBehaviour
 		prefs.helper1 = PlayerPrefs.GetInt("helper1");
 		prefs.helper1spawn = PlayerPrefs.GetFloat("helper1spawn");
 		prefs.helper1ups = PlayerPrefs.GetInt("helper1ups");
-		prefs.helper1 = PlayerPrefs.GetInt("helper2");
-		prefs.helper1spawn = PlayerPrefs.GetFloat("helper2spawn");
-		prefs.helper1ups = PlayerPrefs.GetInt("helper2ups");
-		prefs.helper1 = PlayerPrefs.GetInt("helper3");
-		prefs.helper1spawn = PlayerPrefs.GetFloat("helper3spawn");
-		prefs.helper1ups = PlayerPrefs.GetInt("helper3ups");
+		prefs.helper2 = PlayerPrefs.GetInt("helper2");
+		prefs.helper2spawn = PlayerPrefs.GetFloat("helper2spawn");
+		prefs.helper2ups = PlayerPrefs.GetInt("helper2ups");
+		prefs.helper3 = PlayerPrefs.GetInt("helper3");
+		prefs.helper3spawn = PlayerPrefs.GetFloat("helper3spawn");
+		prefs.helper3ups = PlayerPrefs.GetInt("helper3ups");
 	}
 	public virtual void OnTriggerEnter(Collider other)
 	{

@@ -312,4 +312,126 @@ public class MenuTests : GameTest
 		Comics();
 		Assert.Equal("loadcomics", Scene);
 	}
+
+	void Labels(MonoBehaviour m, string prefix)
+	{
+		for (int i = 1; i <= 9; i++)
+			m.GetType().GetField("lvl" + i).SetValue(m, Obj(prefix + i));
+	}
+
+	[Fact]
+	public void A8_LevelSelect()
+	{
+		prefs.slvl = 13;
+		Script<levelcs>("levelcs");
+		Labels(Script<numbers>("numbers"), "lvl");
+		Script<lock1>("lock1"); Script<lock2>("lock2"); Script<lock3>("lock3");
+		Script<lock4>("lock4"); Script<lock5>("lock5"); Script<lock6>("lock6");
+		Script<lock7>("lock7"); Script<lock8>("lock8"); Script<lock9>("lock9");
+		Obj("LevelTxt").AddComponent<Canvas>();
+		foreach (var name in new[] { "Notification", "buttons", "click", "cancel", "screech", "button2", "lvlbutton3", "lvlbutton5", "okbutton" })
+			Obj(name);
+		EngineHost.Frames(1);
+		Assert.Equal(13, prefs.plvl);
+		Assert.All(Enumerable.Range(1, 9), i => Assert.Equal(100f, Y("lock" + i)));
+		Tap("button2");
+		EngineHost.Frames(1);
+		Assert.Equal(Enumerable.Range(10, 9).Select(n => n.ToString()), Enumerable.Range(1, 9).Select(i => Says(GameObject.Find("lvl" + i))));
+		Assert.Equal(new[] { true, true, true, true, false, false, false, false, false }, Enumerable.Range(1, 9).Select(i => Y("lock" + i) == 100f));
+		Tap("lvlbutton5");
+		EngineHost.Frames(1);
+		Assert.Equal(("", 1.7f, false), (Scene, Y("Notification"), GameObject.Find("LevelTxt").GetComponent<Canvas>().enabled));
+		Tap("okbutton");
+		Assert.Equal((false, true), (prefs.levelnot, GameObject.Find("LevelTxt").GetComponent<Canvas>().enabled));
+		Tap("lvlbutton3");
+		Assert.Equal((12, "loading"), (prefs.plvl, Scene));
+	}
+
+	[Theory]
+	[InlineData(0, 1)]
+	[InlineData(0, 6)]
+	[InlineData(1, 9)]
+	[InlineData(3, 31)]
+	[InlineData(7, 70)]
+	[InlineData(10, 99)]
+	public void LevelLocksShowAboveTheReachedLevel(int page, int reached)
+	{
+		prefs.scenelevel = page;
+		prefs.slvl = reached;
+		Script<lock1>("icon1"); Script<lock2>("icon2"); Script<lock3>("icon3");
+		Script<lock4>("icon4"); Script<lock5>("icon5"); Script<lock6>("icon6");
+		Script<lock7>("icon7"); Script<lock8>("icon8"); Script<lock9>("icon9");
+		var levels = EngineHost.Prefab("levels").AddComponent<level>();
+		levels.scenelevel = page;
+		Labels(levels, "lvl");
+		for (int i = 1; i <= 9; i++)
+			Obj(i == 1 ? "lock" : "lock" + i);
+		Object.Instantiate(levels.gameObject, Vector3.zero, Quaternion.identity);
+		EngineHost.Frames(1);
+		for (int i = 1; i <= 9; i++)
+		{
+			bool locked = 9 * page + i > reached;
+			Assert.Equal((locked, locked, (9 * page + i).ToString()), (Y("icon" + i) < 50, Y(i == 1 ? "lock" : "lock" + i) < 50, Says(GameObject.Find("lvl" + i))));
+		}
+	}
+
+	static void Launch()
+	{
+		var menu = new GameObject("menu");
+		menu.AddComponent<saveloadprefs>();
+		menu.AddComponent<firsttimecheck>();
+		EngineHost.Frames(1);
+	}
+
+	[Fact]
+	public void C1_FirstRunSaveAndLoad()
+	{
+		prefs.plife = 0;
+		Launch();
+		Assert.Equal((0, 5000, 1, 1, 3, 0, 1), (prefs.firsttime, prefs.gold, prefs.plvl, prefs.slvl, prefs.plife, prefs.helper1ups, prefs.tutorial));
+		Assert.Equal(new[] { 50f, 20f, 20f, 50f }, new[] { prefs.helper1spawn, prefs.helper2spawn, prefs.helper3spawn, prefs.helper4spawn });
+		var saved = new[] { "gold", "plvl", "slvl", "storycomplete", "helper2ups", "helper3num", "kills", "turret6ups", "ratedgame", "likedfb" }.Select(typeof(prefs).GetField).ToList();
+		prefs.firsttime = 1;
+		prefs.tutorial = 0;
+		prefs.helper3spawn = 12.5f;
+		for (int i = 0; i < saved.Count; i++)
+			saved[i].SetValue(null, 11 + i);
+		Seconds(0.2f);
+		PlayerPrefs.Save();
+		EngineHost.Reset();
+		prefs.firsttime = prefs.tutorial = 0;
+		prefs.helper3spawn = 0;
+		saved.ForEach(f => f.SetValue(null, 0));
+		Launch();
+		Assert.Equal((1, 0, 12.5f), (prefs.firsttime, prefs.tutorial, prefs.helper3spawn));
+		Assert.Equal(Enumerable.Range(11, saved.Count), saved.Select(f => (int)f.GetValue(null)));
+	}
+
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void SaversKeepEachHelperUnderItsOwnKeys(bool endless)
+	{
+		prefs.score = 1;
+		prefs.Zombiespawn = 9;
+		void Saver()
+		{
+			Obj("Playeryaxis");
+			if (endless) Script<endlesssave>("saver");
+			else Script<loadprefs>("saver");
+			EngineHost.Frames(1);
+		}
+		Saver();
+		(prefs.helper1, prefs.helper1spawn, prefs.helper1ups) = (1, 11f, 1);
+		(prefs.helper2, prefs.helper2spawn, prefs.helper2ups) = (2, 22f, 2);
+		(prefs.helper3, prefs.helper3spawn, prefs.helper3ups) = (3, 33f, 3);
+		Seconds(0.12f);
+		EngineHost.Reset();
+		prefs.helper1 = prefs.helper1ups = prefs.helper2 = prefs.helper2ups = prefs.helper3 = prefs.helper3ups = 0;
+		prefs.helper1spawn = prefs.helper2spawn = prefs.helper3spawn = 0;
+		Saver();
+		Assert.Equal((1, 11f, 1), (prefs.helper1, prefs.helper1spawn, prefs.helper1ups));
+		Assert.Equal((2, 22f, 2), (prefs.helper2, prefs.helper2spawn, prefs.helper2ups));
+		Assert.Equal((3, 33f, 3), (prefs.helper3, prefs.helper3spawn, prefs.helper3ups));
+	}
 }
