@@ -559,8 +559,8 @@ public class heroDetectEndless : MonoBehaviour
 		Debug.Log("Adsorb Example - adsorbOnHelperRewardedAdUnavailable for filter '"+filterName+"'");	
 		mStatusText = "Unavailable";
 		Vector3 temp = new Vector3(0.65f, 0.0f, 0.0f);
-		// When the ad is unavailable, the "Notification" panel is moved on screen. adsNot then
-		// moves it away and restores the time scale.
+		// When the ad is unavailable, the "Notification" panel is moved on screen. adsNot restores
+		// the time scale at once and moves the panel away a second later.
 		GameObject.Find ("Notification").transform.position = temp;
 		StartCoroutine (adsNot ());
 	}
@@ -584,8 +584,8 @@ public class heroDetectEndless : MonoBehaviour
 	/// </summary>
 	IEnumerator adsNot()
 	{
-		yield return new WaitForSeconds (1);
 		Time.timeScale = 1;
+		yield return new WaitForSeconds (1);
 		Vector3 temp = new Vector3(0.65f, 100.0f, 0.0f);
 		GameObject.Find ("Notification").transform.position = temp;
 		GameObject.Find ("Notificationup").transform.position = temp;
