@@ -83,8 +83,8 @@ public class tutorialwin : MonoBehaviour {
 		/// </summary>
 		public IEnumerator waitLoadWin(float waitTime) { //if zombies end
 		prefs.firsttime = 1;
-		prefs.firsttime = PlayerPrefs.GetInt("firsttime", 1);
 		PlayerPrefs.SetInt("firsttime", prefs.firsttime);	
+		prefs.firsttime = PlayerPrefs.GetInt("firsttime", 1);
 		if(prefs.storycomplete == 0)prefs.storycomplete = 1;
 		prefs.AllowZombiespawn = false;
 		prefs.plife += 100;//player gets an extra 100 boost when story finished	
