@@ -3,16 +3,14 @@ using Xunit;
 
 public class AchievementTests : GameTest
 {
-	GameObject panel, text;
+	GameObject panel;
 
 	// The watcher, the text it writes, and the panel it finds by name, parked out of view.
 	void Watcher()
 	{
 		panel = Obj("AchievementNot", 0, 100);
-		Script<AchievementNotification>("achievements").achievementtxt = text = Obj("achievementtxt");
+		Script<AchievementNotification>("achievements").achievementtxt = Obj("achievementtxt");
 	}
-
-	string Text => text.GetComponent<TextMesh>().text;
 
 	[Fact]
 	public void E2_AchievementGold()
@@ -21,7 +19,7 @@ public class AchievementTests : GameTest
 		prefs.timep = 60;
 		EngineHost.Frames(1);
 		Assert.Equal(5500, prefs.gold);
-		Assert.Equal("You survived for a minute! \n Gained 500g for surviving!", Text);
+		Assert.Equal("You survived for a minute! \n Gained 500g for surviving!", Text("achievementtxt"));
 		Assert.Equal(Vector3.zero, panel.transform.position);
 		Seconds(3);
 		Assert.Equal((5500, 61), (prefs.gold, prefs.timep));
@@ -37,7 +35,7 @@ public class AchievementTests : GameTest
 		prefs.kills = 15;
 		Seconds(1);
 		Assert.Equal((5100, 1), (prefs.gold, prefs.killsachieve));
-		Assert.Equal("You're getting the hang of it! \n Gained 100g from killing 10 zombies", Text);
+		Assert.Equal("You're getting the hang of it! \n Gained 100g from killing 10 zombies", Text("achievementtxt"));
 		prefs.kills = 125;
 		EngineHost.Frames(1);
 		Assert.Equal(5100, prefs.gold);
@@ -59,7 +57,7 @@ public class AchievementTests : GameTest
 			Assert.Equal(1, typeof(prefs).GetField(kind + "killsachieve").GetValue(null));
 			// The boss block pays ten times what its text says.
 			Assert.Equal(kind == "boss" ? 5000 : 500, prefs.gold - before);
-			Assert.Equal("You're getting the hang of it! \n Gained 500g from killing 10 zombies", Text);
+			Assert.Equal("You're getting the hang of it! \n Gained 500g from killing 10 zombies", Text("achievementtxt"));
 		}
 	}
 }

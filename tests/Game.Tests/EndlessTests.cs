@@ -37,8 +37,6 @@ public class EndlessTests : GameTest
 		EngineHost.Frames(1);
 	}
 
-	static string Text(string name) => GameObject.Find(name).GetComponent<TextMesh>().text;
-	static float Y(string name) => GameObject.Find(name).transform.position.y;
 
 	// A tap on "tapper" drops a coin, which pays goldearned as it appears.
 	static void TapGold()

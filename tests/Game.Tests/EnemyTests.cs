@@ -29,14 +29,7 @@ public class EnemyTests : GameTest
 		}
 	}
 
-	GameObject Tagged(string tag)
-	{
-		GameObject o = Obj(tag);
-		o.tag = tag;
-		return o;
-	}
 
-	static int Count(string name) => (int)typeof(prefs).GetField(name).GetValue(null);
 
 	[Theory]
 	[InlineData(typeof(zombie), 1, 20, "normalkills", null, "endline")]

@@ -29,8 +29,10 @@ public abstract class GameTest
 		FGLEnhance.outcome = AdOutcome.Unavailable;
 		AdsorbAds.outcome = AdOutcome.Unavailable;
 		UnityEngine.Random.Seed(1);
-		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+		AddCamera();
 	}
+
+	protected static void AddCamera() => new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
 
 	// A scene object with the parts the scripts read, each at its own spot so a tap hits it alone.
 	protected GameObject Obj(string name, float? x = null, float y = -50)
@@ -45,7 +47,19 @@ public abstract class GameTest
 		return o;
 	}
 
+	protected GameObject Tagged(string tag)
+	{
+		GameObject o = Obj(tag);
+		o.tag = tag;
+		return o;
+	}
+
 	protected T Script<T>(string name) where T : MonoBehaviour, new() => (GameObject.Find(name) ?? Obj(name)).AddComponent<T>();
+
+	protected static string Text(string name) => GameObject.Find(name).GetComponent<TextMesh>().text;
+	protected static float Y(string name) => GameObject.Find(name).transform.position.y;
+	protected static GameObject Clone(string name) => GameObject.Find(name + "(Clone)");
+	protected static int Count(string name) => (int)typeof(prefs).GetField(name).GetValue(null);
 
 	protected static void Seconds(float seconds) => EngineHost.Frames((int)Math.Round(seconds / EngineHost.FrameSeconds));
 

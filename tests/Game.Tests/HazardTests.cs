@@ -13,12 +13,6 @@ public class HazardTests : GameTest
 		player = Tagged("Player");
 	}
 
-	GameObject Tagged(string tag)
-	{
-		GameObject o = Obj(tag);
-		o.tag = tag;
-		return o;
-	}
 
 	static T Asset<T>(string name) where T : MonoBehaviour, new()
 	{
@@ -29,7 +23,6 @@ public class HazardTests : GameTest
 		return o.AddComponent<T>();
 	}
 
-	static GameObject Clone(string name) => GameObject.Find(name + "(Clone)");
 
 	static void Hit(GameObject a, GameObject b)
 	{

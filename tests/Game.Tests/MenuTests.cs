@@ -6,10 +6,8 @@ using Xunit;
 public class MenuTests : GameTest
 {
 	static string Says(GameObject o) => o.GetComponent<TextMesh>().text;
-	static float Y(string name) => GameObject.Find(name).transform.position.y;
 	static string Scene => Application.loadedLevelName;
 
-	static void AddCamera() => new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
 
 	maindetect MainMenu()
 	{

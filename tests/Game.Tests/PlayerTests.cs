@@ -41,7 +41,6 @@ public class PlayerTests : GameTest
 		hero.turrett.name = "turret";
 	}
 
-	static string Text(string name) => GameObject.Find(name).GetComponent<TextMesh>().text;
 
 	[Fact]
 	public void D1_PlayerControls()

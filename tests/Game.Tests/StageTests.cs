@@ -43,7 +43,6 @@ public class StageTests : GameTest
 
 	static int Goal(string name) => (int)typeof(prefs).GetField(name).GetValue(null);
 	static void Goal(string name, int value) => typeof(prefs).GetField(name).SetValue(null, value);
-	static GameObject Clone(string name) => GameObject.Find(name + "(Clone)");
 
 	// Each stage sets its goal, sends waves to the respawn points, a boss at level 10 and its helpers;
 	// the goal met (as kills bring it down) shows the win and saves, and "continuebuttonstory" pays

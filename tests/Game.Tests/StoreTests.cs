@@ -29,8 +29,6 @@ public class StoreTests : GameTest
 		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
 	}
 
-	static string TextOf(string name) => GameObject.Find(name).GetComponent<TextMesh>().text;
-	static float Y(string name) => GameObject.Find(name).transform.position.y;
 
 	void Hub() => Shop<storestartup>("loadingsign", "frame1", "frame2", "frame3", "frame4", "click", "continue", "ContinueBut");
 
@@ -73,10 +71,10 @@ public class StoreTests : GameTest
 		prefs.gold = 5000;
 		Shop<store>(Panel.Concat(new[] { "purchasegold1", "purchasegold3", "upgrade4" }).ToArray());
 		Tap("purchasegold1");
-		Assert.Equal(("Cost each: 2,000G", -1.89f), (TextOf("costtxt"), Y("PurchaseNotification")));
+		Assert.Equal(("Cost each: 2,000G", -1.89f), (Text("costtxt"), Y("PurchaseNotification")));
 		Tap("buttonYes");
 		Tap("upgrade4");
-		Assert.Equal("Cost: 2,000G", TextOf("costtxt"));
+		Assert.Equal("Cost: 2,000G", Text("costtxt"));
 		Tap("buttonYes");
 		Tap("purchasegold3");
 		Tap("buttonYes");
@@ -113,7 +111,7 @@ public class StoreTests : GameTest
 		prefs.gold = 8000;
 		Shop<storepowerup>(Panel.Concat(new[] { "HealIcon", "BombIcon", "RifleIcon", "MaxhpIcon" }).ToArray());
 		Tap("HealIcon");
-		Assert.Equal(("Cost: 5,000G", -1.89f), (TextOf("costtxt"), Y("PurchaseNotification")));
+		Assert.Equal(("Cost: 5,000G", -1.89f), (Text("costtxt"), Y("PurchaseNotification")));
 		Tap("buttonYes");
 		foreach (string icon in new[] { "BombIcon", "RifleIcon", "MaxhpIcon" })
 		{
@@ -121,7 +119,7 @@ public class StoreTests : GameTest
 			Tap("buttonYes");
 		}
 		Assert.Equal(new[] { 1000, 1, 2, 1, 49, 1, 25, 0, 3 }, new[] { prefs.gold, prefs.numhealup, prefs.healup, prefs.numbombtimer, prefs.bombtimer, prefs.nummgmoreammo, prefs.mgmoreammo, prefs.nummaxlife1, prefs.maxlife1 });
-		Assert.Equal("LVL: 1", TextOf("lvl1txt"));
+		Assert.Equal("LVL: 1", Text("lvl1txt"));
 		Tap("ContinueBut");
 		Seconds(1.1f);
 		Assert.Equal(("loadselect", 1000, 2), (Application.loadedLevelName, PlayerPrefs.GetInt("gold"), PlayerPrefs.GetInt("healup")));
@@ -136,7 +134,7 @@ public class StoreTests : GameTest
 		var turret = Shop<upgradeturret>("upgradeturret", "Notification", "Notificationup");
 		var scout = Shop<hirescout>("hirescout");
 		Tap("Turret1");
-		Assert.Equal("Cost: 50,000G", TextOf("costtxt"));
+		Assert.Equal("Cost: 50,000G", Text("costtxt"));
 		Tap("buttonYes");
 		Tap("Turret2");
 		Tap("buttonYes");

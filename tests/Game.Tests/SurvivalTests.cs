@@ -37,10 +37,8 @@ public class SurvivalTests : GameTest
 		return zombie;
 	}
 
-	static string Text(string name) => GameObject.Find(name).GetComponent<TextMesh>().text;
 	static string Clock() => Text("mins") + Text("secs");
 	static string[] Banners() => GameObject.FindGameObjectsWithTag("banner").Select(o => o.name).ToArray();
-	static int Count(string name) => (int)typeof(prefs).GetField(name).GetValue(null);
 
 	[Fact]
 	public void D10_Survival()
