@@ -13,8 +13,7 @@ public class EndlessTests : GameTest
 		prefab.tag = tag;
 		prefab.AddComponent<Animator>();
 		T script = prefab.AddComponent<T>();
-		foreach (var f in typeof(T).GetFields().Where(f => f.FieldType == typeof(Transform)))
-			f.SetValue(script, EngineHost.Prefab(f.Name).transform);
+		Assets(script);
 		return prefab.transform;
 	}
 

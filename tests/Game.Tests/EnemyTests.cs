@@ -20,13 +20,9 @@ public class EnemyTests : GameTest
 	static void Add(GameObject o, Type kind)
 	{
 		object script = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(kind).Invoke(o, null);
-		foreach (FieldInfo f in kind.GetFields().Where(f => f.FieldType == typeof(Transform)))
-		{
-			GameObject prefab = EngineHost.Prefab(f.Name);
-			if (f.Name == "deadz") prefab.AddComponent<zombiedead>();
-			if (f.Name == "deadze") prefab.AddComponent<ezdead>();
-			f.SetValue(script, prefab.transform);
-		}
+		Assets(script);
+		if (kind.GetField("deadz")?.GetValue(script) is Transform deadz) deadz.gameObject.AddComponent<zombiedead>();
+		if (kind.GetField("deadze")?.GetValue(script) is Transform deadze) deadze.gameObject.AddComponent<ezdead>();
 	}
 
 

@@ -54,6 +54,13 @@ public abstract class GameTest
 		return o;
 	}
 
+	// Each Transform field of a script holds an asset named after the field, as the scene held it.
+	protected static void Assets(object script)
+	{
+		foreach (FieldInfo f in script.GetType().GetFields().Where(f => f.FieldType == typeof(Transform)))
+			f.SetValue(script, EngineHost.Prefab(f.Name).transform);
+	}
+
 	protected T Script<T>(string name) where T : MonoBehaviour, new() => (GameObject.Find(name) ?? Obj(name)).AddComponent<T>();
 
 	protected static string Text(string name) => GameObject.Find(name).GetComponent<TextMesh>().text;

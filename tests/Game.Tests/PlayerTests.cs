@@ -35,8 +35,7 @@ public class PlayerTests : GameTest
 		hero.goldtxt = Obj("goldtxt");
 		hero.lifetxt = Obj("lifetxt");
 		hero.nottxt = Obj("nottxt").AddComponent<UnityEngine.UI.Text>();
-		foreach (var field in typeof(heroDetect).GetFields().Where(f => f.FieldType == typeof(Transform)))
-			field.SetValue(hero, EngineHost.Prefab(field.Name).transform);
+		Assets(hero);
 		hero.turretbuttons.name = "turretbuts";
 		hero.turrett.name = "turret";
 	}

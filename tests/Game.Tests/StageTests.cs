@@ -16,9 +16,9 @@ public class StageTests : GameTest
 	MonoBehaviour Add(Type type, string name)
 	{
 		var script = (MonoBehaviour)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(Obj(name), null);
+		Assets(script);
 		foreach (var f in type.GetFields())
-			if (f.FieldType == typeof(Transform)) f.SetValue(script, EngineHost.Prefab(f.Name).transform);
-			else if (f.FieldType == typeof(GameObject)) f.SetValue(script, Obj(f.Name));
+			if (f.FieldType == typeof(GameObject)) f.SetValue(script, Obj(f.Name));
 			else if (f.FieldType == typeof(UnityEngine.UI.Text)) f.SetValue(script, Obj(f.Name).AddComponent<UnityEngine.UI.Text>());
 		return script;
 	}

@@ -6,13 +6,6 @@ using Xunit;
 
 public class SurvivalTests : GameTest
 {
-	// Each Transform field of a script holds an asset named after the field, as the scene held it.
-	static void Arm(object script)
-	{
-		foreach (FieldInfo f in script.GetType().GetFields().Where(f => f.FieldType == typeof(Transform)))
-			f.SetValue(script, EngineHost.Prefab(f.Name).transform);
-	}
-
 	// The survival round: the level text, the clock with its two texts and banners, the hero's markers.
 	void Round()
 	{
@@ -23,7 +16,7 @@ public class SurvivalTests : GameTest
 		var round = Script<survivalwin>("round");
 		round.gsecs = Obj("secs");
 		round.gmins = Obj("mins");
-		Arm(round);
+		Assets(round);
 		round.winbanner.gameObject.tag = round.losebanner.gameObject.tag = "banner";
 	}
 
@@ -33,7 +26,7 @@ public class SurvivalTests : GameTest
 		foreach (string sound in new[] { "zdeadAudio", "breakAudio", "mzdeadAudio", "mzfzhitAudio", "z2Audio" })
 			Obj(sound);
 		GameObject zombie = Obj("zombie", 0, y);
-		Arm(typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(kind).Invoke(zombie, null));
+		Assets(typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(kind).Invoke(zombie, null));
 		return zombie;
 	}
 
@@ -48,7 +41,7 @@ public class SurvivalTests : GameTest
 		GameObject zombie = Zombie(typeof(zombie1survival), 4.4f);
 		Obj("mgboxright", 1, 2);
 		GameObject hero = Obj("hero");
-		Arm(hero.AddComponent<functionMecanimSurvival>());
+		Assets(hero.AddComponent<functionMecanimSurvival>());
 		EngineHost.Frames(1);
 		Assert.Equal("1", Text("survivallvl"));
 		Seconds(1);

@@ -18,8 +18,7 @@ public class TutorialTests : GameTest
 		hero = Script<heroDetect>("controls");
 		hero.lvltxt = hero.zombietxt = hero.weapon2txt = hero.scoretxt = hero.goldtxt = hero.lifetxt = Obj("hud");
 		hero.nottxt = Obj("nottxt").AddComponent<UnityEngine.UI.Text>();
-		foreach (var field in typeof(heroDetect).GetFields().Where(f => f.FieldType == typeof(Transform)))
-			field.SetValue(hero, EngineHost.Prefab(field.Name).transform);
+		Assets(hero);
 		hero.coin = EngineHost.Prefab("coin");
 		hero.turretbuttons.name = "turretbutstutorial";
 	}
@@ -31,8 +30,7 @@ public class TutorialTests : GameTest
 		foreach (string name in "Playeryaxis EventHandler fireholder arrowholder rollholder turretholder janasprite respawn3 Arrow1holder Arrow2holder Arrow3holder Arrow4holder Arrow5holder".Split(' '))
 			new GameObject(name);
 		var events = Script<tutorialevents>("events");
-		foreach (var field in typeof(tutorialevents).GetFields().Where(f => f.FieldType == typeof(Transform)))
-			field.SetValue(events, EngineHost.Prefab(field.Name).transform);
+		Assets(events);
 		events.zombie.gameObject.AddComponent<zombietutorial>().deadz = EngineHost.Prefab("deadz").transform;
 		events.arrow1.gameObject.AddComponent<tutorialidle>();
 		events.janatxt = Obj("janatxt");
