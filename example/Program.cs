@@ -23,14 +23,14 @@ static class Program
 
 	static void Splash()
 	{
-		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
 		Lay("controller", -8, -8).AddComponent<fading>();
 		Lay("splash", -6, -8).AddComponent<changescript>();
 	}
 
 	static void MainMenu()
 	{
-		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
 		Lay("controller", -8, -8).AddComponent<fading>();
 		var menu = Lay("menu", -6, -8);
 		menu.AddComponent<saveloadprefs>();

@@ -72,7 +72,8 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		// Hits the nearest enabled collider whose box the ray enters within maxDistance.
+		// Hits the nearest enabled collider whose box the ray enters within maxDistance; as in the
+		// engine, a collider whose box holds the ray's origin is not hit.
 		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance = Mathf.Infinity)
 		{
 			hit = new RaycastHit();
@@ -81,7 +82,7 @@ namespace UnityEngine
 			{
 				if (!c.enabled) continue;
 				float? d = Enter(ray, c.transform.position, c.size * 0.5f);
-				if (d.HasValue && d.Value <= best) { best = d.Value; hit.collider = c; }
+				if (d > 0 && d.Value <= best) { best = d.Value; hit.collider = c; }
 			}
 			return hit.collider != null;
 		}

@@ -91,6 +91,16 @@ public class EnemyTests : GameTest
 		Assert.NotNull(GameObject.Find("deadz(Clone)"));
 	}
 
+	// A zombie past the top casts from inside its own collider and still sees "Player" beside it.
+	[Fact]
+	public void ZombieAtTheTopStepsTowardThePlayer()
+	{
+		GameObject zombie = Enemy(typeof(zombie2), 5);
+		Tagged("Player").transform.position = new Vector3(2, 5, 0);
+		Seconds(0.5f);
+		Assert.True(zombie.transform.position.x > 0);
+	}
+
 	// Damage before death in one contact: the bullet that takes the last life also kills at once,
 	// paying both the hit's gold and the kill's, and moving the kind's count.
 	[Theory]

@@ -32,7 +32,7 @@ public abstract class GameTest
 		AddCamera();
 	}
 
-	protected static void AddCamera() => new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+	protected static void AddCamera() => new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>().transform.position = new Vector3(0, 0, -10);
 
 	// A scene object with the parts the scripts read, each at its own spot so a tap hits it alone.
 	protected GameObject Obj(string name, float? x = null, float y = -50)

@@ -120,7 +120,6 @@ public class MenuTests : GameTest
 
 	offerwall OfferWall()
 	{
-		Camera.main.transform.position = new Vector3(0, 0, -10);
 		var w = Script<offerwall>("EventHandler");
 		w.goldtxt = Obj("goldtxt");
 		w.adsnot = Obj("adsnot");

@@ -7,11 +7,9 @@ public class PlayerTests : GameTest
 	heroDetect hero;
 
 	// A level's scene: "Player" with hanim and the clips' event target functionMecanim, the objects
-	// heroDetect finds by name, its HUD texts, and one prefab for each of its Transform fields. The
-	// camera stands back at z -10, so touches reach the helper buttons at z -5.
+	// heroDetect finds by name, its HUD texts, and one prefab for each of its Transform fields.
 	void Level()
 	{
-		Camera.main.transform.position = new Vector3(0, 0, -10);
 		GameObject player = Obj("Player", 0, 4);
 		player.AddComponent<hanim>();
 		var clips = player.AddComponent<functionMecanim>();

@@ -26,7 +26,7 @@ public class StoreTests : GameTest
 	static void NextScene()
 	{
 		EngineHost.Reset();
-		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+		AddCamera();
 	}
 
 

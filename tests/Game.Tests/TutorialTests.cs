@@ -6,12 +6,10 @@ public class TutorialTests : GameTest
 {
 	heroDetect hero;
 
-	// heroDetect with the objects it finds and its prefabs; the camera stands back so touches
-	// reach "tap" at z -4.
+	// heroDetect with the objects it finds and its prefabs.
 	void Hero()
 	{
 		heromove.saver();
-		Camera.main.transform.position = new Vector3(0, 0, -10);
 		Obj("Player", 0, 4);
 		foreach (string name in "tap roll turretbuttont turret1 donebuttont click zdeadAudio breakAudio Bastille Obert Lara Deya Bastille2 Obert2 Lara2 Deya2 Oberttxt LaraTxt BastilleTxt DeyaTxt Pulis1 Pulis2 Pulis3 Pulis4 lvldutertext".Split(' '))
 			Obj(name);
