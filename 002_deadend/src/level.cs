@@ -369,11 +369,12 @@ void hidelocks() {
 /// <summary>
 /// Draws page scenelevel. Page n labels the nine buttons 9n+1 to 9n+9 and covers each level above
 /// prefs.plvl with a lock. Example: page 3 shows 28 to 36, and with plvl 31 locks 1 to 4 are hidden
-/// and 5 to 9 stay, so levels 28 to 31 are open. A scenelevel outside 0 to 10 matches no case and
-/// changes nothing.
+/// and 5 to 9 stay, so levels 28 to 31 are open. All locks are hidden first, so a page wholly at or
+/// below plvl, or a scenelevel outside 0 to 10, shows none.
 /// </summary>
 void LevelDefine ()
 {
+	hidelocks();
 
 	// The first lock is looked up by the name "lock", not "lock1". If any of these names is
 	// missing or inactive, Find returns null and the position assignments below throw

@@ -372,6 +372,25 @@ public class MenuTests : GameTest
 		}
 	}
 
+	// Each page starts with no locks: paging left from the page holding plvl to one wholly below it
+	// leaves none of the last page's locks on screen.
+	[Fact]
+	public void APageBelowTheReachedLevelShowsNoLocks()
+	{
+		prefs.slvl = 22;
+		var levels = EngineHost.Prefab("levels").AddComponent<level>();
+		levels.scenelevel = 2;
+		Labels(levels, "lvl");
+		foreach (var name in new[] { "lock", "lock2", "lock3", "lock4", "lock5", "lock6", "lock7", "lock8", "lock9", "Notification", "LevelTxt", "buttons", "backbutton", "continuec", "aLeft", "aRight", "click", "leftandright", "buttonleft" })
+			Obj(name);
+		Object.Instantiate(levels.gameObject, Vector3.zero, Quaternion.identity);
+		EngineHost.Frames(1);
+		int Locks() => new[] { "lock", "lock2", "lock3", "lock4", "lock5", "lock6", "lock7", "lock8", "lock9" }.Count(n => Y(n) < 50);
+		Assert.Equal(5, Locks());
+		Tap("buttonleft");
+		Assert.Equal(("10", 0), (Says(GameObject.Find("lvl1")), Locks()));
+	}
+
 	static void Launch()
 	{
 		var menu = new GameObject("menu");
