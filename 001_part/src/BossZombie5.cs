@@ -190,8 +190,8 @@ if(transform.position.x < -2){
         }
        }
 
-    // attack is forced off whenever y is at or above -3.8.
-    if(transform.position.y >= -3.8f){
+    // attack is forced off whenever y is below -3.8.
+    if(transform.position.y < -3.8f){
         attack=false;
     }
 
@@ -201,7 +201,7 @@ if(transform.position.x < -2){
      }else{
         // call prevents a second attackwalk from starting while one is running; attackwalk sets it
         // back to true when it finishes.
-        if(transform.position.y < -3.8f &&call==true){
+        if(transform.position.y >= -3.8f &&call==true){
         call=false;
         StartCoroutine(attackwalk());
    

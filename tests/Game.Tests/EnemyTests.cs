@@ -91,6 +91,17 @@ public class EnemyTests : GameTest
 		Assert.NotNull(GameObject.Find("deadz(Clone)"));
 	}
 
+	// BossZombie5 at its start height starts its attack cycle, as its siblings do.
+	[Fact]
+	public void BossZombie5AttacksAtItsStartHeight()
+	{
+		var boss = Enemy(typeof(BossZombie5), -1.2f).GetComponent<BossZombie5>();
+		bool attacked = false;
+		for (int i = 0; i < 300; i++, EngineHost.Frames(1))
+			attacked |= boss.fzattack;
+		Assert.True(attacked);
+	}
+
 	// A zombie past the top casts from inside its own collider and still sees "Player" beside it.
 	[Fact]
 	public void ZombieAtTheTopStepsTowardThePlayer()
