@@ -475,7 +475,7 @@ public class heroDetectEndless : MonoBehaviour
 					//help
 					if (go.name == "help") {		
 						// The game is paused while the helper ad loads. Time.timeScale goes back
-						// to 1 when the reward is granted or in adsNot.
+						// to 1 when the reward is granted, when the ad is declined or in adsNot.
 						Time.timeScale = 0;
 
 						Debug.Log("Adsorb Example - Show Helper Ad");
@@ -567,7 +567,7 @@ public class heroDetectEndless : MonoBehaviour
 	
 	public void adsorbOnHelperRewardedAdDismissed(string filterName) {
 		Debug.Log("Adsorb Example - adsorbOnHelperRewardedAdDismissed for filter '"+filterName+"'");	
-
+		Time.timeScale = 1;
 	}
 	
 	public void adsorbOnHelperRewardedAdFailed(string filterName) {

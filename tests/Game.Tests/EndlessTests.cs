@@ -137,7 +137,7 @@ public class EndlessTests : GameTest
 		Assert.Equal(100f, Y("Notification"));
 		AdsorbAds.outcome = AdOutcome.Declined;
 		Tap("help");
-		Assert.Equal((gold, 100f), (prefs.gold, Y("Notification")));
+		Assert.Equal((gold, 100f, 1f), (prefs.gold, Y("Notification"), Time.timeScale));
 		Assert.Null(GameObject.Find("gotnot(Clone)"));
 		AdsorbAds.outcome = AdOutcome.Granted;
 		Tap("help");
