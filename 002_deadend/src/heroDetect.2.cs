@@ -681,6 +681,9 @@ public partial class heroDetect : MonoBehaviour {
 						rollleft();
 					}
 					if(go.name == "rightarrow" && prefs.weapon == 0 && !prefs.disableroll){
+						if(prefs.tutorialp == 6){
+							prefs.tutorialp=7;
+						}
 						GameObject helper = GameObject.Find("helperbuttons");
 						GameObject help1 = GameObject.Find("turretbuttont");
 						GameObject help2 = GameObject.Find("levelupt");
@@ -706,6 +709,9 @@ public partial class heroDetect : MonoBehaviour {
 						pistolright();
 					}
 					if(go.name == "leftarrow" && prefs.weapon == 0 && !prefs.disableroll){
+						if(prefs.tutorialp == 6){
+							prefs.tutorialp=7;
+						}
 						GameObject helper = GameObject.Find("helperbuttons");
 						GameObject help1 = GameObject.Find("turretbuttont");
 						GameObject help2 = GameObject.Find("levelupt");

@@ -11,7 +11,7 @@ public class TutorialTests : GameTest
 	{
 		heromove.saver();
 		Obj("Player", 0, 4);
-		foreach (string name in "tap roll turretbuttont turret1 donebuttont click zdeadAudio breakAudio Bastille Obert Lara Deya Bastille2 Obert2 Lara2 Deya2 Oberttxt LaraTxt BastilleTxt DeyaTxt Pulis1 Pulis2 Pulis3 Pulis4 lvldutertext".Split(' '))
+		foreach (string name in "tap roll rightarrow leftarrow turretbuttont turret1 donebuttont click zdeadAudio breakAudio Bastille Obert Lara Deya Bastille2 Obert2 Lara2 Deya2 Oberttxt LaraTxt BastilleTxt DeyaTxt Pulis1 Pulis2 Pulis3 Pulis4 lvldutertext".Split(' '))
 			Obj(name);
 		hero = Script<heroDetect>("controls");
 		hero.lvltxt = hero.zombietxt = hero.weapon2txt = hero.scoretxt = hero.goldtxt = hero.lifetxt = Obj("hud");
@@ -21,10 +21,12 @@ public class TutorialTests : GameTest
 		hero.turretbuttons.name = "turretbutstutorial";
 	}
 
-	// The tutorial scene: the hero, tutorialevents with its holders and prefabs, and tutorialwin.
+	// The tutorial scene: the hero with its roll, tutorialevents with its holders and prefabs, and
+	// tutorialwin.
 	void Tutorial()
 	{
 		Hero();
+		hero.rright.gameObject.AddComponent<playertumbleright>();
 		foreach (string name in "Playeryaxis EventHandler fireholder arrowholder rollholder turretholder janasprite respawn3 Arrow1holder Arrow2holder Arrow3holder Arrow4holder Arrow5holder".Split(' '))
 			new GameObject(name);
 		var events = Script<tutorialevents>("events");
@@ -69,7 +71,12 @@ public class TutorialTests : GameTest
 		EngineHost.Frames(1);
 		Assert.Equal(4, prefs.tutorialp);
 		Assert.NotNull(GameObject.Find("rock(Clone)"));
-		for (int i = 0; i < 4; i++) Tap("tap");
+		Tap("tap");
+		Tap("tap");
+		Assert.Equal(6, prefs.tutorialp);
+		Seconds(0.4f);
+		Tap("rightarrow");
+		Tap("tap");
 		EngineHost.Frames(1);
 		Assert.Equal(8, prefs.tutorialp);
 		Assert.NotNull(GameObject.Find("arrow6(Clone)"));
@@ -89,6 +96,7 @@ public class TutorialTests : GameTest
 	[Theory]
 	[InlineData("kill", 1)]
 	[InlineData("roll", 3)]
+	[InlineData("leftarrow", 6)]
 	[InlineData("turretbuttont", 8)]
 	[InlineData("turret1", 9)]
 	[InlineData("donebuttont", 10)]
