@@ -344,6 +344,21 @@ public class MenuTests : GameTest
 		Assert.Equal((12, "loading"), (prefs.plvl, Scene));
 	}
 
+	// The level script's nine locks; the first is named "lock".
+	static readonly string[] LockNames = { "lock", "lock2", "lock3", "lock4", "lock5", "lock6", "lock7", "lock8", "lock9" };
+
+	// The level script on the given page, with its labels and locks, after its first frame.
+	void LevelPage(int page)
+	{
+		var levels = EngineHost.Prefab("levels").AddComponent<level>();
+		levels.scenelevel = page;
+		Labels(levels, "lvl");
+		foreach (string name in LockNames)
+			Obj(name);
+		Object.Instantiate(levels.gameObject, Vector3.zero, Quaternion.identity);
+		EngineHost.Frames(1);
+	}
+
 	[Theory]
 	[InlineData(0, 1)]
 	[InlineData(0, 6)]
@@ -358,17 +373,11 @@ public class MenuTests : GameTest
 		Script<lock1>("icon1"); Script<lock2>("icon2"); Script<lock3>("icon3");
 		Script<lock4>("icon4"); Script<lock5>("icon5"); Script<lock6>("icon6");
 		Script<lock7>("icon7"); Script<lock8>("icon8"); Script<lock9>("icon9");
-		var levels = EngineHost.Prefab("levels").AddComponent<level>();
-		levels.scenelevel = page;
-		Labels(levels, "lvl");
-		for (int i = 1; i <= 9; i++)
-			Obj(i == 1 ? "lock" : "lock" + i);
-		Object.Instantiate(levels.gameObject, Vector3.zero, Quaternion.identity);
-		EngineHost.Frames(1);
+		LevelPage(page);
 		for (int i = 1; i <= 9; i++)
 		{
 			bool locked = 9 * page + i > reached;
-			Assert.Equal((locked, locked, (9 * page + i).ToString()), (Y("icon" + i) < 50, Y(i == 1 ? "lock" : "lock" + i) < 50, Says(GameObject.Find("lvl" + i))));
+			Assert.Equal((locked, locked, (9 * page + i).ToString()), (Y("icon" + i) < 50, Y(LockNames[i - 1]) < 50, Says(GameObject.Find("lvl" + i))));
 		}
 	}
 
@@ -378,17 +387,12 @@ public class MenuTests : GameTest
 	public void APageBelowTheReachedLevelShowsNoLocks()
 	{
 		prefs.slvl = 22;
-		var levels = EngineHost.Prefab("levels").AddComponent<level>();
-		levels.scenelevel = 2;
-		Labels(levels, "lvl");
-		foreach (var name in new[] { "lock", "lock2", "lock3", "lock4", "lock5", "lock6", "lock7", "lock8", "lock9", "Notification", "LevelTxt", "buttons", "backbutton", "continuec", "aLeft", "aRight", "click", "leftandright", "buttonleft" })
+		foreach (var name in new[] { "Notification", "LevelTxt", "buttons", "backbutton", "continuec", "aLeft", "aRight", "click", "leftandright", "buttonleft" })
 			Obj(name);
-		Object.Instantiate(levels.gameObject, Vector3.zero, Quaternion.identity);
-		EngineHost.Frames(1);
-		int Locks() => new[] { "lock", "lock2", "lock3", "lock4", "lock5", "lock6", "lock7", "lock8", "lock9" }.Count(n => Y(n) < 50);
-		Assert.Equal(5, Locks());
+		LevelPage(2);
+		Assert.Equal(5, LockNames.Count(n => Y(n) < 50));
 		Tap("buttonleft");
-		Assert.Equal(("10", 0), (Says(GameObject.Find("lvl1")), Locks()));
+		Assert.Equal(("10", 0), (Says(GameObject.Find("lvl1")), LockNames.Count(n => Y(n) < 50)));
 	}
 
 	static void Launch()
