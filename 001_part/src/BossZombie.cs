@@ -79,6 +79,8 @@ public class BossZombie:MonoBehaviour
 		// When deathcontinue is set the boss is cleared with its death effect but no reward.
 		if (prefs.deathcontinue == de)
 		{
+			prefs.Zombiescreen--;
+			prefs.bzcount = false;
 			Destroy(gameObject);
 			Instantiate(deadz, transform.position, Quaternion.identity);
 		}
