@@ -73,12 +73,14 @@ void Start (){
 
 void Update (){
 
-	// This check does not return, so the rest of Update still runs this frame. Destroy only takes
+	// This check returns, so the rest of Update does not run this frame. Destroy only takes
 	// effect at the end of the frame.
 	if(prefs.deathcontinue == true)
 	{
+	prefs.Zombiescreen--;
 	Destroy(gameObject);
 	Instantiate(deadz, transform.position, Quaternion.identity);
+	return;
 	}
 
 	RaycastHit hit;
