@@ -17,6 +17,7 @@ public Transform pblood;
 /// Start replaces this value with a health figure based on the stage type.
 /// </summary>
 int life=2;
+bool dying;
 public bool fzwalk;
 public bool fzhit;
 public bool fzdead;
@@ -265,7 +266,8 @@ void Update () {
 
             // gameOver here is a local that is always true, so this is the kill-while-attacking
             // case. It awards no gold and despawns through waitdie.
-            if(other.gameObject.tag == "bullet" && life<=0 &&attack==gameOver){
+            if(other.gameObject.tag == "bullet" && life<=0 &&attack==gameOver && !dying){
+           dying=true;
            zombieDead.GetComponent<AudioSource>().Play();
            life=0;
            prefs.kills++;
