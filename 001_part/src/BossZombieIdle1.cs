@@ -49,8 +49,8 @@ public class BossZombieIdle1 : MonoBehaviour
 		if (prefs.idlelevel <= 35 && prefs.idlelevel > 30) life = 10000000 * prefs.idlelevel;
 		if (prefs.idlelevel <= 40 && prefs.idlelevel > 35) life = 20000000 * prefs.idlelevel;
 		if (prefs.idlelevel <= 45 && prefs.idlelevel > 40) life = 40000000 * prefs.idlelevel;
-		if (prefs.idlelevel <= 50 && prefs.idlelevel > 45) life = 50000000 * prefs.idlelevel;
-		if (prefs.idlelevel > 50) life = 700000000 * prefs.idlelevel;
+		if (prefs.idlelevel <= 50 && prefs.idlelevel > 45) life = (int)Math.Min((long)50000000 * prefs.idlelevel, int.MaxValue);
+		if (prefs.idlelevel > 50) life = (int)Math.Min((long)700000000 * prefs.idlelevel, int.MaxValue);
 	}
 	
 	public virtual void  Update()
