@@ -16,6 +16,7 @@ public class CrawlerZombieIdle  : MonoBehaviour  {
 
 
 	private  float  deHeight  =   5;
+	private  bool  dead;
 	public  bool  call  =  true;
 
 	public  int  rannum;
@@ -102,9 +103,10 @@ public class CrawlerZombieIdle  : MonoBehaviour  {
 			}
 			}
 
-			// Once life is 0 the hit branch is skipped, so any further rifle contact before
-			// Destroy takes effect pays the kill again.
-			if(other.gameObject.tag == "rifle" && life <= 0) {
+			// Once life is 0 the hit branch is skipped, and the dead flag keeps any further
+			// contact before Destroy takes effect from paying the kill again.
+			if(other.gameObject.tag == "rifle" && life <= 0 && !dead) {
+				dead = true;
 				// A kill clears denemySpawn and counts in enemySpawn, which feed the spawner.
 				prefs.denemySpawn = false;
 				prefs.enemySpawn++;
@@ -152,7 +154,8 @@ public class CrawlerZombieIdle  : MonoBehaviour  {
 			}
 			}
 
-			if(other.gameObject.tag == "bullet" && life <= 0) {
+			if(other.gameObject.tag == "bullet" && life <= 0 && !dead) {
+				dead = true;
 				prefs.denemySpawn = false;
 				prefs.enemySpawn++;
 				zomb2sound.GetComponent<AudioSource>().Play();
@@ -204,7 +207,8 @@ public class CrawlerZombieIdle  : MonoBehaviour  {
 
 			
 
-			if(other.gameObject.tag == "explode" && life <= 0) {
+			if(other.gameObject.tag == "explode" && life <= 0 && !dead) {
+				dead = true;
 				breaksound.GetComponent<AudioSource>().Play();
 				life = 0;
 				prefs.denemySpawn = false;
