@@ -17,6 +17,7 @@ public class MuscleZombieIdle : MonoBehaviour
 	public bool attack;
 	public bool gothit;
 	private float deHeight;
+	private bool dead;
 	public bool call;
 	public int rannum;
 	public Animator anim;
@@ -85,6 +86,8 @@ public class MuscleZombieIdle : MonoBehaviour
 	/// </summary>
 	public virtual void  OnTriggerEnter (Collider other)
 	{
+		if (dead)
+			return;
 		var zaudio = GameObject.Find ("z2Audio");
 		var breakaudio = GameObject.Find ("breakAudio");
 		
@@ -110,6 +113,7 @@ public class MuscleZombieIdle : MonoBehaviour
 				prefs.gold += (500000 * prefs.bonusgold);
 		}
 		if (other.gameObject.tag == "rifle" && life <= 0) {
+			dead = true;
 			prefs.denemySpawn=false;
 			prefs.enemySpawn += 1;
 			zaudio.GetComponent<AudioSource>().Play();
@@ -152,6 +156,7 @@ public class MuscleZombieIdle : MonoBehaviour
 				prefs.gold += (500000 * prefs.bonusgold);
 		}
 		if (other.gameObject.tag == "bullet" && life <= 0) {
+			dead = true;
 			prefs.denemySpawn=false;
 			prefs.enemySpawn += 1;
 			zaudio.GetComponent<AudioSource>().Play();
@@ -191,6 +196,7 @@ public class MuscleZombieIdle : MonoBehaviour
 				prefs.gold += (500000 * prefs.bonusgold);
 		}
 		if (other.gameObject.tag == "explode" && life <= 0) {
+			dead = true;
 			
 			// Explosion kills use the break sound and spawn deadze instead of deadz.
 			breakaudio.GetComponent<AudioSource>().Play();
