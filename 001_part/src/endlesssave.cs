@@ -339,7 +339,7 @@ public class endlesssave : MonoBehaviour
             prefs.right3=false;
             prefs.leftstop3=false;
             prefs.rightstop3=false;            
-            prefs.hitbody = false;
+            prefs.hitbody = true;
             prefs.hitrock = false; 
             prefs.idle=false;
         }                                       
