@@ -353,12 +353,14 @@ public class explodingzombie : UnityEngine.MonoBehaviour
     
     public virtual void Update()
 	{
-		// Clears all zombies at once. The object is Destroyed here, but the rest of Update still
-		// runs this frame, because Destroy takes effect at the end of the frame.
+		// Clears all zombies at once. The object is Destroyed here, and the rest of Update is
+		// skipped this frame, because Destroy takes effect at the end of the frame.
 		if (((System.Boolean) (prefs.deathcontinue == true)))
 		{
+			prefs.Zombiescreen--;
 			UnityEngine.Object.Destroy(this.gameObject);
 			UnityEngine.Object.Instantiate((UnityEngine.Object) deadz, this.transform.position, UnityEngine.Quaternion.identity);
+			return;
 		}
 
 		// Only ever sets walk to true. Nothing here resets it to false when the zombie turns
