@@ -28,6 +28,8 @@ public class explodingzombiesurvival : UnityEngine.MonoBehaviour {
             // Destroy takes effect at the end of the frame, so transform.position can still be
             // read here for the corpse.
             UnityEngine.Object.Instantiate(deadz, transform.position, UnityEngine.Quaternion.identity);
+            prefs.Zombiescreen--;
+            return;
         }
         if (zwalk) anim.SetBool("walk", true);
 
