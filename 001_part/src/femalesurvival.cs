@@ -114,6 +114,7 @@ public class femalesurvival : UnityEngine.MonoBehaviour {
     public void OnTriggerEnter(UnityEngine.Collider other) {
         UnityEngine.GameObject hitAudio = UnityEngine.GameObject.Find("z2Audio");
         UnityEngine.GameObject breakAudio = UnityEngine.GameObject.Find("breakAudio");
+        bool wasAlive = life > 0;
         // While walking, a bullet does 1 + plvl damage and starts the flinch. While attacking, she
         // takes attackPowers damage and bleeds, but does not flinch.
         if (other.gameObject.tag == "bullet" && life > 0 && !attack) {
@@ -132,7 +133,7 @@ public class femalesurvival : UnityEngine.MonoBehaviour {
         }
         // This runs after the damage branches in the same call, so the killing bullet is handled
         // here. Both the walking and attacking death branches remove her from the counts at once.
-        if (other.gameObject.tag == "bullet" && life <= 0 && !attack) {
+        if (other.gameObject.tag == "bullet" && wasAlive && life <= 0 && !attack) {
             hitAudio.GetComponent<UnityEngine.AudioSource>().Play();
             life = 0;
             prefs.Zombiescreen--;
@@ -144,8 +145,8 @@ public class femalesurvival : UnityEngine.MonoBehaviour {
             UnityEngine.Object.Destroy(gameObject);
         }
         // A death while attacking pays no gold and leaves the object for 0.3 s through waitdie.
-        // Life is 0 during that time, so later bullets only replay the sound.
-        if (other.gameObject.tag == "bullet" && life <= 0 && attack) {
+        // wasAlive keeps later bullets in that time from counting the kill again.
+        if (other.gameObject.tag == "bullet" && wasAlive && life <= 0 && attack) {
             hitAudio.GetComponent<UnityEngine.AudioSource>().Play();
             life = 0;
             prefs.kills++;
