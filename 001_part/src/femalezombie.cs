@@ -17,6 +17,7 @@ public bool fzdead;
 public bool fzattack;
 public bool attack;
 public bool gothit;
+	private bool dying;
 	
 	public bool call = true;
 	public int rannum;
@@ -243,6 +244,8 @@ public bool gothit;
   	}
 	
 	public virtual void OnTriggerEnter (Collider other){
+		if (dying)
+			return;
 		// This local bool is always true, so the comparison below means attack is true.
 		bool anim = true;
 		GameObject dead  = GameObject.Find("z2Audio");
@@ -285,6 +288,7 @@ public bool gothit;
 			prefs.femalekills++;
 			prefs.sfemalekills--;
 			prefs.Zombiescreen--;
+			dying = true;
 			StartCoroutine("waitdie");
 			}
 		
