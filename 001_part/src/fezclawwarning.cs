@@ -6,6 +6,7 @@ using System.Collections;
 /// </summary>
 public class fezclawwarning : MonoBehaviour {
 	public Transform clawhit;
+	private bool started;
 
 	public virtual void  Update (){
 	Vector3 pos = transform.position;
@@ -14,9 +15,9 @@ public class fezclawwarning : MonoBehaviour {
 	pos = transform.position;
 	pos.y = 4;
 	transform.position = pos;
-	// Started each frame, so each frame's coroutine may spawn another clawhit before the object is
+	// Started only once, so a single clawhit is spawned before the object is
 	// gone.
-	StartCoroutine("DestroyAfter");
+	if (!started) { started = true; StartCoroutine("DestroyAfter"); }
 	}
 	
 	
