@@ -173,7 +173,7 @@ public class gatherwin : MonoBehaviour
             OnSave();
             prefs.AllowZombiespawn = true;
             prefs.gothit = false;
-            call = true;
+            call = prefs.foods > 0;
             GameObject EventHand = GameObject.Find("EventHandler");
     }
 
