@@ -67,8 +67,8 @@ public class gettingreadytogowinmuscle : MonoBehaviour
             GameObject EventHand = GameObject.Find("EventHandler");
             StartCoroutine(waitgameover(3f));
          }
-        // call is cleared first so the win coroutine starts only once. waithit and the end of
-        // waitLoadWin set it back.
+        // call is cleared first so the win coroutine starts only once. waithit sets it back, and
+        // the end of waitLoadWin does so only while kills remain.
         if (prefs.smusclekills <= 0 && call == true)
         {
             call = false;
@@ -141,7 +141,7 @@ public class gettingreadytogowinmuscle : MonoBehaviour
             OnSave();
             prefs.AllowZombiespawn = true;
             prefs.gothit = false;
-            call = true;
+            call = prefs.smusclekills > 0;
             GameObject EventHand = GameObject.Find("EventHandler");
     
     }
