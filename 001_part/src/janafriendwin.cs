@@ -19,6 +19,7 @@ public class janafriendwin : MonoBehaviour {
 	/// Shared by the hit cooldown and the win delay; while one is pending, the other cannot start.
 	/// </summary>
 	public bool call = true;
+	private bool winstarted = false;
 	public GameObject reqtext; 
 	
 		// LOSEWIN
@@ -98,8 +99,9 @@ public class janafriendwin : MonoBehaviour {
 		// Clamped to 0 so the display never shows a negative count.
 		prefs.sfemalekills = 0;
 		
-		if (call == true) {	
+		if (call == true && !winstarted) {	
 		call = false;
+		winstarted = true;
 		StartCoroutine (waitLoadWin(2f));
 		}
 
@@ -303,7 +305,7 @@ public virtual void OnLoad()
 		prefs.right3 = false;
 		prefs.leftstop3 = false;
 		prefs.rightstop3 = false;
-		prefs.hitbody = false;
+		prefs.hitbody = true;
 		prefs.hitrock = false;
 		prefs.idle = false;
 		}
