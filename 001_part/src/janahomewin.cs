@@ -156,7 +156,7 @@ public	class janahomewin : MonoBehaviour
 		OnSave();
 		prefs.AllowZombiespawn = true;
 		prefs.gothit = false;
-		call = true;
+		call = prefs.sfatkills > 0;
 		GameObject EventHand = GameObject.Find("EventHandler");
 	}
 	
