@@ -12,7 +12,7 @@ public class machinegunpu : MonoBehaviour
 	public virtual System.Collections.IEnumerator Startrespawn()
 	{
 		rannumr = UnityEngine.Random.Range(0, 3);
-		switch (rannum)
+		switch (rannumr)
 		{
 			// Each case picks the startup delay in seconds before the first placement.
 			case 0:
