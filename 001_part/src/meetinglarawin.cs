@@ -165,9 +165,9 @@ public class meetinglarawin : MonoBehaviour
 		OnSave();
 		prefs.AllowZombiespawn = true;
 		prefs.gothit = false;
-		// Setting call back to true lets Update restart this win sequence while the kill counter
-		// stays at zero.
-		call = true;
+		// call is set back to true only if the kill counter has risen above zero again, so Update
+		// does not restart this win sequence.
+		call = prefs.sexplodingkills > 0;
 		GameObject EventHand = GameObject.Find("EventHandler");
 	}
 
