@@ -260,6 +260,13 @@ public class surroundedrespawnzombies : MonoBehaviour
 		}
 	    }
 
+	    // Militia uses the single HelperRespawn point.
+	    if (prefs.helper1 == 1) { if (Time.time > Militiaspawn){
+         Instantiate(MilitiaRespawn, HelperRespawn.transform.position, Quaternion.identity);
+	  	Militiaspawn = Time.time + MilitiaInterval; 
+		}
+	    }
+
 		// respawn1 to respawn5 are looked up every frame and shared by the boss and regular
 		// spawns.
 		GameObject respawn1 = GameObject.Find("respawn1");
