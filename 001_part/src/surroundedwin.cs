@@ -13,6 +13,7 @@ public class surroundedwin : MonoBehaviour
 	public bool callonce = true;
 	
 	public bool call2 = true;
+	private bool winStarted = false;
 	
 	public bool dead = true;
 	public Transform janadead;
@@ -59,12 +60,16 @@ public class surroundedwin : MonoBehaviour
 		}
 		
 		if(prefs.Zombiespawn <=0){
-			// call is cleared here and only set again at the end of waitLoadWin, so the win
-			// sequence starts once per round.
-			if(call == true){
+			// call is cleared here and only set again at the end of waitLoadWin, and winStarted
+			// holds until zombies spawn again, so the win sequence starts once per round.
+			if(call == true && !winStarted){
 				call = false;
+				winStarted = true;
 				StartCoroutine(waitLoadWin(2));
 			}
+		}
+		else{
+			winStarted = false;
 		}
 		if(prefs.endline == true){
 			prefs.agold = prefs.score/10;
@@ -222,7 +227,7 @@ public class surroundedwin : MonoBehaviour
 			prefs.leftstop3= false;
 			prefs.rightstop3= false;
 			
-			prefs.hitbody= false;
+			prefs.hitbody= true;
 			prefs.hitrock= false;
 			prefs.idle = false;
 		}
