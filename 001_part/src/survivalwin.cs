@@ -21,6 +21,7 @@ public class survivalwin : MonoBehaviour
 	private float timedspawn;
 	public GameObject reqtext;
 	public bool call2 = true;
+	private bool winstarted;
 	
 	public bool dead = true;
 	public Transform janadead;
@@ -76,10 +77,11 @@ public class survivalwin : MonoBehaviour
 		}
 		
 		if(surviveminutes >=5){
-			// call stays false until waitLoadWin finishes, and the frozen clock still reads five
-			// minutes, so this fires once per delay.
-			if(call == true){
+			// winstarted keeps the win sequence from starting again while the clock still reads five
+			// or more minutes.
+			if(call == true && !winstarted){
 				call = false;
+				winstarted = true;
 				StartCoroutine(waitLoadWin(2));
 			}
 		}
@@ -229,7 +231,7 @@ public class survivalwin : MonoBehaviour
 			prefs.leftstop3= false;
 			prefs.rightstop3= false;
 			
-			prefs.hitbody= false;
+			prefs.hitbody= true;
 			prefs.hitrock= false;
 			prefs.idle = false;
 		}
