@@ -13,6 +13,7 @@ public class thefortresswin : MonoBehaviour {
 	public GameObject reqtext;
 	public bool call2 = true;
 	public bool dead = true;
+	private bool winStarted = false;
 
 	public Transform janadead;
 	public Transform janatele;
@@ -70,10 +71,11 @@ public class thefortresswin : MonoBehaviour {
         }
 		
 		//Checks if boss has been defeated.
-		if (prefs.sbosskills <= 0 && call == true)
+		if (prefs.sbosskills <= 0 && call == true && winStarted == false)
 	  {
 		  //Spawns finish line and such.
 		  call = false;
+		  winStarted = true;
 		    StartCoroutine(waitLoadWin(2));
 	  }
 
@@ -177,7 +179,7 @@ public class thefortresswin : MonoBehaviour {
 			 OnSave();
 			 prefs.AllowZombiespawn = true;
 			 prefs.gothit = false;
-			 // This reopens both the hit check and the win check.
+			 // This reopens the hit check; the win check stays closed once started.
 			 call = true;
 			GameObject EventHand = GameObject.Find("EventHandler");
 }
@@ -251,7 +253,7 @@ public class thefortresswin : MonoBehaviour {
 				prefs.right3 = false;
 				prefs.leftstop3 = false;
 				prefs.rightstop3 = false;
-				prefs.hitbody = false;
+				prefs.hitbody = true;
 				prefs.hitrock = false;
 				prefs.idle = false;
 					}
