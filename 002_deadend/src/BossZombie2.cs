@@ -20,6 +20,7 @@ public class BossZombie2 : MonoBehaviour
 	private int atkpower; //プレイヤー攻撃力
 	private float deHeight = 5f;//死亡高さアニメーション
 	private int randomove;//ランダムアニメーション
+	private bool bossHit;
 
 	//起動時
 	void Start ()
@@ -119,8 +120,9 @@ public class BossZombie2 : MonoBehaviour
 				break;     
 			}
 		}
-		// This repeats every physics step while enemySpawnboss stays 3.
-		if (prefs.enemySpawnboss == 3) {
+		// This runs once, on the first physics step with enemySpawnboss at 3.
+		if (prefs.enemySpawnboss == 3 && !bossHit) {
+			bossHit = true;
 			//プレイヤーに当たった時
 			GameObject zdAudio = GameObject.Find ("zdeadAudio");
 			zdAudio.GetComponent<AudioSource> ().Play ();//音
