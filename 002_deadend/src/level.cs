@@ -1184,7 +1184,7 @@ void LevelDefine ()
 		//0
 	case 0:
 				// Page 0 holds levels 1 to 9 and has no all-locked branch. A plvl of 1 opens only
-				// level 1, and 9 opens all nine.
+				// level 1, and 9 or more opens all nine.
 				switch (prefs.plvl)
 		{
 			
