@@ -185,8 +185,8 @@ public static class heromove
         prefs.rightroll = true;
         prefs.leftroll = false;
         // Translate works in the player's local space. The distance is prefs.move times the frame
-        // time, so speed stays the same at any frame rate. With move at 5.0E-09 and a 60 fps frame
-        // of about 0.0167 s, the step is roughly 8.3E-11 units.
+        // time, so speed stays the same at any frame rate. With move at 5 and a 60 fps frame of
+        // about 0.0167 s, the step is roughly 0.083 units.
         Hero.transform.Translate(Vector3.right * prefs.move * Time.deltaTime);
         prefs.weapon1 = false;
         prefs.weapon1stop = false;

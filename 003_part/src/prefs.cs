@@ -88,7 +88,7 @@ public class prefs : MonoBehaviour {
     /// The per-second movement rate used by every heromove step. It is scaled by Time.deltaTime, so
     /// raising it speeds up movement in direct proportion.
     /// </summary>
-    public static float move = 5.0E-09f;
+    public static float move = 5.0f;
 
     public static bool pause;
     public static bool mute;
