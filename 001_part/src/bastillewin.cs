@@ -303,8 +303,7 @@ public void  OnLoad (){
 			prefs.idle = false ;
 		}
 		
-// This branch briefly sets hitbody, then clears both hitbody and hitrock at the end, so only
-// gothit and the cleared action flags remain after it runs.
+// This branch sets gothit and hitbody and clears every action flag.
 if(other.gameObject.tag == ("obstacle2"))
 		{
 			
@@ -332,7 +331,7 @@ if(other.gameObject.tag == ("obstacle2"))
 			prefs.leftstop3 = false ;
 			prefs.rightstop3  = false;
 			
-			prefs.hitbody = false;
+			prefs.hitbody = true;
 			prefs.hitrock = false;
 			prefs.idle = false ;
 		}

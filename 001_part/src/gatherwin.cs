@@ -251,9 +251,7 @@ public class gatherwin : MonoBehaviour
 			prefs.right3 = false;
 			prefs.leftstop3 = false;
 			prefs.rightstop3 = false;
-			// These lines override the hitbody and hitrock values set at the top of this block, so
-			// an obstacle2 hit ends with both flags false.
-			prefs.hitbody = false;
+			prefs.hitbody = true;
 			prefs.hitrock = false;
 			prefs.idle = false;
 		}

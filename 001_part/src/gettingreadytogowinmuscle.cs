@@ -227,9 +227,7 @@ public class gettingreadytogowinmuscle : MonoBehaviour
 			prefs.right3 = false;
 			prefs.leftstop3 = false;
 			prefs.rightstop3 = false;
-			// These lines reset the hitbody and hitrock values set at the top of this block, so
-			// both end false.
-			prefs.hitbody = false;
+			prefs.hitbody = true;
 			prefs.hitrock = false;
 			prefs.idle = false;
 		}

@@ -437,7 +437,7 @@ if (call == true && prefs.gothit == true)
 		prefs.right3 = false;
 		prefs.leftstop3 = false;
 		prefs.rightstop3 = false;
-		prefs.hitbody = false;
+		prefs.hitbody = true;
 		prefs.hitrock = false;
 		prefs.idle = false;
 		}

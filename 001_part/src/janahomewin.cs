@@ -217,8 +217,7 @@ public	class janahomewin : MonoBehaviour
 			prefs.rightstop3 = false;
 			prefs.idle = false;
 		}
-		// An obstacle2 hit clears the same action flags, and hitbody and hitrock both end false
-		// because they are reset again further down.
+		// An obstacle2 hit clears the same action flags and sets hitbody instead of hitrock.
 		if (other.gameObject.tag == "obstacle2")
 		{
 			prefs.gothit = true;
@@ -242,7 +241,7 @@ public	class janahomewin : MonoBehaviour
 			prefs.right3 = false;
 			prefs.leftstop3 = false;
 			prefs.rightstop3 = false;
-			prefs.hitbody = false;
+			prefs.hitbody = true;
 			prefs.hitrock = false;
 			prefs.idle = false;
 		}

@@ -168,8 +168,7 @@ public class loadprefs : MonoBehaviour
 		}
 		if (other.gameObject.tag == "obstacle2")
 		{
-			// A body hit leaves only gothit and leftstop3 set; hitbody is set and then cleared
-			// again below.
+			// A body hit leaves only gothit, hitbody and leftstop3 set.
 			prefs.gothit = true;
 			prefs.hitbody = true;
 			prefs.hitrock = false;
@@ -191,7 +190,7 @@ public class loadprefs : MonoBehaviour
 			prefs.right3 = false;
 			prefs.leftstop3 = true;
 			prefs.rightstop3 = false;
-			prefs.hitbody = false;
+			prefs.hitbody = true;
 			prefs.hitrock = false;
 			prefs.idle = false;
 		}

@@ -237,7 +237,7 @@ public	class mallwin : MonoBehaviour
 			prefs.right3 = false;
 			prefs.leftstop3 = false;
 			prefs.rightstop3 = false;
-			prefs.hitbody = false;
+			prefs.hitbody = true;
 			prefs.hitrock = false;
 			prefs.idle = false;
 		}

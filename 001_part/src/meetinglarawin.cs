@@ -252,9 +252,7 @@ public class meetinglarawin : MonoBehaviour
 			prefs.right3 = false;
 			prefs.leftstop3 = false;
 			prefs.rightstop3 = false;
-			// The obstacle2 branch ends with hitbody and hitrock both false, overriding the values
-			// assigned at the start of the branch.
-			prefs.hitbody = false;
+			prefs.hitbody = true;
 			prefs.hitrock = false;
 			prefs.idle = false;
 		}

@@ -187,8 +187,7 @@ public class tutorialwin : MonoBehaviour {
 			prefs.leftstop3 = false;
 			prefs.rightstop3 = false;
 			
-			// These overwrite the hitbody true set above, so obstacle2 ends with both flags false.
-			prefs.hitbody = false;
+			prefs.hitbody = true;
 			prefs.hitrock = false;
 			prefs.idle = false;				
 			}	

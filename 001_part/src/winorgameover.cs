@@ -274,8 +274,7 @@ public class winorgameover : MonoBehaviour
 			prefs.right3 = false;
 			prefs.leftstop3 = false;
 			prefs.rightstop3 = false;
-			// hitbody and hitrock both end false here, overriding the values set above.
-			prefs.hitbody = false;
+			prefs.hitbody = true;
 			prefs.hitrock = false;
 
 			prefs.idle = false;
