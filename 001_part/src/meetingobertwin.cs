@@ -247,7 +247,6 @@ public class meetingobertwin : MonoBehaviour
 			prefs.right3 = false;
 			prefs.leftstop3 = false;
 			prefs.rightstop3 = false;
-			// This final assignment keeps the hitbody value of true set at the top of the branch.
 			prefs.hitbody = true;
 			prefs.hitrock = false;
 			prefs.idle = false;
