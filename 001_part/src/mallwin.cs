@@ -154,7 +154,7 @@ public	class mallwin : MonoBehaviour
 		OnSave();
 		prefs.AllowZombiespawn = true;
 		prefs.gothit = false;
-		call = true;
+		call = prefs.Zombiespawn > 0;
 		GameObject EventHand = GameObject.Find("EventHandler");
 	}
 	

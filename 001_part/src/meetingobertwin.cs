@@ -162,9 +162,7 @@ public class meetingobertwin : MonoBehaviour
 		OnSave();
 		prefs.AllowZombiespawn = true;
 		prefs.gothit = false;
-		// Setting call to true re-arms the win trigger, and it fires again while the counter stays
-		// at zero.
-		call = true;
+		call = prefs.scrawlerkills > 0;
 		GameObject EventHand = GameObject.Find("EventHandler");
 	}
 

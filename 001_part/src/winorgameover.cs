@@ -67,8 +67,8 @@ public class winorgameover : MonoBehaviour
 
 			StartCoroutine(waitLoadGameOver(2));
 		}
-		// The call flag makes the win branch fire once; it is reset only after waitLoadWin
-		// finishes, so the 100000 life bonus keeps defeat from triggering meanwhile.
+		// The call flag makes the win branch fire once; waitLoadWin sets it back only while zombies
+		// remain, and the 100000 life bonus keeps defeat from triggering meanwhile.
 		if (prefs.Zombiespawn <= 0 && call == true)
 		{
 			call = false;
@@ -180,7 +180,7 @@ public class winorgameover : MonoBehaviour
 		prefs.plife = prefs.maxlife1;
 		prefs.AllowZombiespawn = true;
 		prefs.gothit = false;
-		call = true;
+		call = prefs.Zombiespawn > 0;
 
 
 	}
