@@ -18,6 +18,7 @@ public class BossZombieIdle1 : MonoBehaviour
 	public bool attack;
 	public bool gothit;
 	private float deHeight;
+	private bool dead;
 	public bool call;
 	public int rannum;
 	public Animator anim;
@@ -60,6 +61,8 @@ public class BossZombieIdle1 : MonoBehaviour
 	
 	public virtual void  OnTriggerEnter(Collider other)
 	{
+		if (dead)
+			return;
 		GameObject z2  = GameObject.Find("z2Audio");
 		GameObject breakx  = GameObject.Find("breakAudio");
 		// The hit block runs before the kill block in the same call. A killing hit pays both the
@@ -83,6 +86,7 @@ public class BossZombieIdle1 : MonoBehaviour
 		
 		if (other.gameObject.tag == "rifle" && life <= 0)
 		{
+			dead = true;
 			// Spawning resets, so the next boss appears at the new level.
 			prefs.denemySpawn = false;
 			prefs.enemySpawn = 1;
@@ -116,6 +120,7 @@ public class BossZombieIdle1 : MonoBehaviour
 		
 		if (other.gameObject.tag == "bullet" && life <= 0)
 		{
+			dead = true;
 			prefs.denemySpawn = false;
 			prefs.enemySpawn = 1;
 			prefs.idlelevel = prefs.idlelevel + 1;
@@ -150,6 +155,7 @@ public class BossZombieIdle1 : MonoBehaviour
 		
 		if (other.gameObject.tag == "explode" && life <= 0)
 		{
+			dead = true;
 			// An explosion kill plays the break sound and leaves deadze instead of deadz.
 			breakx.GetComponent< AudioSource > ().Play();
 			life = 0;

@@ -16,6 +16,7 @@ public class ExplodingZIdle  : MonoBehaviour  {
 
 
 	private  float  deHeight  =   5;
+	private  bool  dead;
 	public  bool  call  =  true;
 
 	public  int  rannum;
@@ -71,6 +72,8 @@ public class ExplodingZIdle  : MonoBehaviour  {
 
 		public  void  OnTriggerEnter  (Collider other)
 		{
+			if (dead)
+				return;
 			// Found by name on each trigger with no null check; a missing object throws here.
 			GameObject  zomb2sound  = GameObject.Find("z2Audio");
 			GameObject  breaksound = GameObject.Find("breakAudio");
@@ -99,9 +102,10 @@ public class ExplodingZIdle  : MonoBehaviour  {
 			}
 			}
 
-			// After life reaches 0 only kill branches can match, so a second contact in the same
-			// frame pays the bonus again.
+			// After life reaches 0 only kill branches can match, and dead keeps a second contact in
+			// the same frame from paying the bonus again.
 			if(other.gameObject.tag == "rifle" && life <= 0) {
+				dead = true;
 				prefs.denemySpawn = false;
 				prefs.enemySpawn++;
 				zomb2sound.GetComponent<AudioSource>().Play();
@@ -149,6 +153,7 @@ public class ExplodingZIdle  : MonoBehaviour  {
 			}
 
 			if(other.gameObject.tag == "bullet" && life <= 0) {
+				dead = true;
 				prefs.denemySpawn = false;
 				prefs.enemySpawn++;
 				zomb2sound.GetComponent<AudioSource>().Play();
@@ -202,6 +207,7 @@ public class ExplodingZIdle  : MonoBehaviour  {
 			
 
 			if(other.gameObject.tag == "explode" && life <= 0) {
+				dead = true;
 				breaksound.GetComponent<AudioSource>().Play();
 				life = 0;
 				prefs.denemySpawn = false;

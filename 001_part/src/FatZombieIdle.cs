@@ -16,6 +16,7 @@ public class fatzombieidle  : MonoBehaviour  {
 
 
 	private  float  deHeight  =   5;
+	private  bool  dead;
 	public  bool  call  =  true;
 
 	public  int  rannum;
@@ -68,6 +69,8 @@ public class fatzombieidle  : MonoBehaviour  {
 
 		public  void  OnTriggerEnter  (Collider other)
 		{
+			if (dead)
+				return;
 			// These objects must exist in the scene under these names, or the Play calls throw.
 			GameObject  zomb2sound  = GameObject.Find("z2Audio");
 			GameObject  breaksound = GameObject.Find("breakAudio");
@@ -95,9 +98,10 @@ public class fatzombieidle  : MonoBehaviour  {
 			}
 			}
 
-			// Only a kill bumps enemySpawn; repeated lethal contacts before Destroy count and pay
-			// again.
+			// Only a kill bumps enemySpawn; dead keeps later contacts before Destroy from counting
+			// and paying again.
 			if(other.gameObject.tag == "rifle" && life <= 0) {
+				dead = true;
 				prefs.denemySpawn = false;
 				prefs.enemySpawn++;
 				zomb2sound.GetComponent<AudioSource>().Play();
@@ -145,6 +149,7 @@ public class fatzombieidle  : MonoBehaviour  {
 			}
 
 			if(other.gameObject.tag == "bullet" && life <= 0) {
+				dead = true;
 				prefs.denemySpawn = false;
 				prefs.enemySpawn++;
 				zomb2sound.GetComponent<AudioSource>().Play();
@@ -198,6 +203,7 @@ public class fatzombieidle  : MonoBehaviour  {
 			
 
 			if(other.gameObject.tag == "explode" && life <= 0) {
+				dead = true;
 				breaksound.GetComponent<AudioSource>().Play();
 				life = 0;
 				prefs.denemySpawn = false;

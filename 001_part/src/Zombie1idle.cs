@@ -16,6 +16,7 @@ public class Zombie1idle : MonoBehaviour
 	public bool attack;
 	public bool gothit;
 	private float deHeight;
+	private bool dead;
 	public bool call;
 	public int rannum;
 	public Animator anim;
@@ -81,6 +82,8 @@ public class Zombie1idle : MonoBehaviour
 	/// </summary>
 	public virtual void  OnTriggerEnter (Collider other)
 	{
+		if (dead)
+			return;
 		var zaudio = GameObject.Find ("z2Audio");
 		var breakaudio = GameObject.Find ("breakAudio");
 		
@@ -105,6 +108,7 @@ public class Zombie1idle : MonoBehaviour
 				prefs.gold += (50 * prefs.bonusgold);
 		}
 		if (other.gameObject.tag == "rifle" && life <= 0) {
+			dead = true;
 			prefs.denemySpawn=false;
 			prefs.enemySpawn += 1;
 			zaudio.GetComponent<AudioSource>().Play();
@@ -137,6 +141,7 @@ public class Zombie1idle : MonoBehaviour
 				prefs.gold += (50 * prefs.bonusgold);
 		}
 		if (other.gameObject.tag == "bullet" && life <= 0) {
+			dead = true;
 			prefs.denemySpawn=false;
 			prefs.enemySpawn += 1;
 			zaudio.GetComponent<AudioSource>().Play();
@@ -169,6 +174,7 @@ public class Zombie1idle : MonoBehaviour
 				prefs.gold += (60 * prefs.bonusgold);
 		}
 		if (other.gameObject.tag == "explode" && life <= 0) {
+			dead = true;
 			
 			breakaudio.GetComponent<AudioSource>().Play();
 			life = 0;

@@ -18,6 +18,7 @@ public class femalezIdle : MonoBehaviour
 	public bool attack;
 	public bool gothit;
 	private float deHeight;
+	private bool dead;
 	public bool call;
 	public int rannum;
 	public Animator anim;
@@ -92,6 +93,8 @@ public class femalezIdle : MonoBehaviour
 	/// </summary>
 	public virtual void  OnTriggerEnter (Collider other)
 	{
+		if (dead)
+			return;
 		var zaudio = GameObject.Find ("z2Audio");
 		var breakaudio = GameObject.Find ("breakAudio");
 		if (other.gameObject.tag == "rifle" && life > 0) {
@@ -117,6 +120,7 @@ public class femalezIdle : MonoBehaviour
 				prefs.gold += (700 * prefs.bonusgold);
 		}
 		if (other.gameObject.tag == "rifle" && life <= 0) {
+			dead = true;
 			// Each kill clears this flag and counts one more kill in prefs.
 			prefs.denemySpawn=false;
 			prefs.enemySpawn += 1;
@@ -159,6 +163,7 @@ public class femalezIdle : MonoBehaviour
 				prefs.gold += (700 * prefs.bonusgold);
 		}
 		if (other.gameObject.tag == "bullet" && life <= 0) {
+			dead = true;
 			prefs.denemySpawn=false;
 			prefs.enemySpawn += 1;
 			zaudio.GetComponent<AudioSource>().Play();
@@ -199,6 +204,7 @@ public class femalezIdle : MonoBehaviour
 				prefs.gold += (700 * prefs.bonusgold);
 		}
 		if (other.gameObject.tag == "explode" && life <= 0) {
+			dead = true;
 			
 			// Explosion kills play the break sound instead of the zombie sound and leave the
 			// deadze remains.
