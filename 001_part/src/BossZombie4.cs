@@ -56,6 +56,7 @@ prefs.Zombiescreen++;
 void Update (){
 	if(prefs.deathcontinue == true)
 	{
+		prefs.Zombiescreen--;
 		Destroy(gameObject);
 		Instantiate(deadz, transform.position, Quaternion.identity);
 	}

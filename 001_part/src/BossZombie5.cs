@@ -77,6 +77,7 @@ if(transform.position.x < -2){
       // Destroy only takes effect at the end of the frame, so transform.position is still valid
       // for the Instantiate that follows.
       if(prefs.deathcontinue == gameOver){
+     prefs.Zombiescreen--;
      Destroy(gameObject);
      Instantiate(deadze, transform.position, Quaternion.identity);
      }

@@ -72,6 +72,7 @@ void Update () {
   // Destroy only takes effect at the end of the frame, so the Instantiate that follows can still
   // read transform.position.
   if(prefs.deathcontinue == gameOver){
+     prefs.Zombiescreen--;
      Destroy(gameObject);
      Instantiate(deadz, transform.position, Quaternion.identity);
  }

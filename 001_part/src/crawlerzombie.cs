@@ -90,6 +90,7 @@ public class crawlerzombie : MonoBehaviour {
     void Update () {
             // On a death-continue, every crawler removes itself and leaves a corpse.
             if (prefs.deathcontinue == true) {
+                prefs.Zombiescreen--;
                 Destroy(gameObject);
                 Instantiate(deadz, transform.position, Quaternion.identity);
             }

@@ -252,6 +252,7 @@ public class fatzombie : UnityEngine.MonoBehaviour
 		// valid position.
 		if (((System.Boolean) (prefs.deathcontinue == deathFlag)))
 		{
+			prefs.Zombiescreen--;
 			UnityEngine.Object.Destroy(this.gameObject);
 			UnityEngine.Object.Instantiate((UnityEngine.Object) deadz, this.transform.position, UnityEngine.Quaternion.identity);
 		}

@@ -66,6 +66,7 @@ public class fatzombiesurvival : UnityEngine.MonoBehaviour {
 
     public void Update() {
         if (prefs.deathcontinue) {
+            prefs.Zombiescreen--;
             UnityEngine.Object.Destroy(gameObject);
             UnityEngine.Object.Instantiate(deadz, transform.position, UnityEngine.Quaternion.identity);
         }

@@ -58,6 +58,7 @@ public class femalesurvival : UnityEngine.MonoBehaviour {
 
     public void Update() {
         if (prefs.deathcontinue) {
+            prefs.Zombiescreen--;
             UnityEngine.Object.Destroy(gameObject);
             UnityEngine.Object.Instantiate(deadz, transform.position, UnityEngine.Quaternion.identity);
         }

@@ -178,6 +178,7 @@ public bool gothit;
 	bool Hp0 = true;
 	if (prefs.deathcontinue == Hp0){
 	
+		prefs.Zombiescreen--;
 		Destroy(gameObject);
 		Instantiate(deadz, transform.position, Quaternion.identity);
 	}

@@ -77,6 +77,7 @@ public class musclesurvival : MonoBehaviour {
 
 	void Update () {
 		if (prefs.deathcontinue == true) {
+			prefs.Zombiescreen--;
 			Destroy (gameObject);
 			Instantiate (deadze, transform.position, Quaternion.identity);
 		}

@@ -70,6 +70,7 @@ public class musclezombienew : MonoBehaviour
         // corpse. No kill or gold is counted.
         if (prefs.deathcontinue == flag)
         {
+            prefs.Zombiescreen--;
             Destroy(base.gameObject);
             Instantiate(this.deadze, base.transform.position, Quaternion.identity);
         }

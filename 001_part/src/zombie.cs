@@ -171,6 +171,7 @@ public class zombie : MonoBehaviour
         // end of the frame.
         if (prefs.deathcontinue == true)
         {
+            prefs.Zombiescreen--;
             UnityEngine.Object.Destroy(gameObject);
             UnityEngine.Object.Instantiate(deadze, transform.position, Quaternion.identity);
         }

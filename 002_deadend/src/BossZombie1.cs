@@ -57,6 +57,7 @@ public class BossZombie1 : MonoBehaviour
 	{
 		//休止コンテニューする
 		if (prefs.deathcontinue) {
+			prefs.Zombiescreen--;
 			Destroy (gameObject);
 			// Destroy only takes effect at the end of the frame, so transform.position is still
 			// valid for this effect.

@@ -53,6 +53,7 @@ public class BossZombie2 : MonoBehaviour
 	{
 		//休止コンテニューする
 		if (prefs.deathcontinue) {
+			prefs.Zombiescreen--;
 			// The effect can still use transform.position because the destroy is deferred to the
 			// end of the frame.
 			Destroy (gameObject);

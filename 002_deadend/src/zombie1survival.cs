@@ -244,6 +244,7 @@ public class zombie1survival : MonoBehaviour {
 		// takes effect after this frame, so the rest of this FixedUpdate still runs.
 		if(prefs.deathcontinue)
 		{
+			prefs.Zombiescreen--;
 			Destroy(gameObject);
 			Instantiate(deadze, transform.position, Quaternion.identity);
 		}

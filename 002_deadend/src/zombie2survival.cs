@@ -247,6 +247,7 @@ public class zombie2survival : MonoBehaviour {
 		// run this frame because Destroy is deferred.
 		if(prefs.deathcontinue)
 		{
+			prefs.Zombiescreen--;
 			Destroy(gameObject);
 			Instantiate(deadze, transform.position, Quaternion.identity);
 		}
