@@ -105,7 +105,8 @@ public class EndlessTests : GameTest
 	}
 
 	// The boss comes at wave 60; the shot that takes its last life raises idlelevel, pays the hit
-	// and the new level's kill gold and starts the waves again from the first zombie.
+	// and the new level's kill gold and starts the waves again from the first zombie. A second
+	// shot before it is gone counts nothing more.
 	[Fact]
 	public void BossKillRaisesIdleLevelAndRestartsWaves()
 	{
@@ -118,10 +119,32 @@ public class EndlessTests : GameTest
 		int gold = prefs.gold;
 		EngineHost.Contact(boss, Shot());
 		Assert.Equal((2, 1, gold + 110000, 100), (prefs.idlelevel, prefs.enemySpawn, prefs.gold, prefs.score));
+		EngineHost.Contact(boss, Shot());
+		Assert.Equal((2, gold + 110000), (prefs.idlelevel, prefs.gold));
 		Seconds(2.1f);
 		Assert.Null(GameObject.Find("BossZombie(Clone)"));
 		Assert.NotNull(GameObject.Find("Zombie1(Clone)"));
 		Assert.Equal("2", Text("lvltxt"));
+	}
+
+	// A zombie's kill counts once, however many shots reach it before it is gone; from level 46 the
+	// boss's life is too large for an int and stays at its greatest value, so a shot does not kill.
+	[Fact]
+	public void KillCountsOnceAndAHighLevelBossSurvivesAShot()
+	{
+		Endless();
+		Seconds(2.1f);
+		GameObject zombie = GameObject.Find("Zombie1(Clone)");
+		zombie.GetComponent<Zombie1idle>().life = 1;
+		EngineHost.Contact(zombie, Shot());
+		int gold = prefs.gold;
+		EngineHost.Contact(zombie, Shot());
+		Assert.Equal((2, gold), (prefs.enemySpawn, prefs.gold));
+		prefs.idlelevel = 46;
+		prefs.enemySpawn = 60;
+		Seconds(2.1f);
+		EngineHost.Contact(GameObject.Find("BossZombie(Clone)"), Shot());
+		Assert.Equal(46, prefs.idlelevel);
 	}
 
 	// "help" pauses for the helper ad: unavailable shows the notice with time running again and

@@ -112,6 +112,23 @@ public class EnemyTests : GameTest
 		Assert.True(zombie.transform.position.x > 0);
 	}
 
+	// Killed while attacking, she stays 0.3 s before her corpse; a bullet in that time counts no
+	// second kill.
+	[Theory]
+	[InlineData(typeof(femalezombie))]
+	[InlineData(typeof(femalesurvival))]
+	public void KilledWhileAttackingCountsOnce(Type kind)
+	{
+		GameObject zombie = Enemy(kind, -10), bullet = Tagged("bullet");
+		EngineHost.Frames(1);
+		kind.GetField("life").SetValue(zombie.GetComponent(kind), 1);
+		kind.GetField("attack").SetValue(zombie.GetComponent(kind), true);
+		EngineHost.Contact(zombie, bullet);
+		Seconds(0.1f);
+		EngineHost.Contact(zombie, bullet);
+		Assert.Equal((1, -1), (prefs.kills, prefs.sfemalekills));
+	}
+
 	// Damage before death in one contact: the bullet that takes the last life also kills at once,
 	// paying both the hit's gold and the kill's, and moving the kind's count.
 	[Theory]

@@ -181,6 +181,9 @@ public class LevelModeTests : GameTest
 		prefs.plife -= 3;
 		Seconds(2.1f);
 		Assert.Single(GameObject.FindGameObjectsWithTag("banner"));
+		UnityEngine.Object.Destroy(GameObject.Find("janatele(Clone)"));
+		Seconds(2.1f);
+		Assert.Null(GameObject.Find("janatele(Clone)"));
 	}
 
 	[Theory]

@@ -96,7 +96,7 @@ public class StageTests : GameTest
 	}
 
 	// A goal not yet met (1) does not win; one overshot (-2) reads 0 and wins: the banner, or
-	// "winstory" where the stage has none.
+	// "winstory" where the stage has none. A stage that stays on its scene runs the win once.
 	[Theory]
 	[InlineData(typeof(mallrespawnzombies), typeof(mallwin), "Zombiespawn")]
 	[InlineData(typeof(surroundedrespawnzombies), typeof(surroundedwin), "Zombiespawn")]
@@ -121,6 +121,11 @@ public class StageTests : GameTest
 		Seconds(2.5f);
 		Assert.Equal(0, Goal(goal));
 		Assert.True(Clone("winbanner") != null || Application.loadedLevelName == "winstory");
+		GameObject teleport = Clone("janatele");
+		if (teleport == null) return;
+		UnityEngine.Object.Destroy(teleport);
+		Seconds(2.5f);
+		Assert.Null(Clone("janatele"));
 	}
 
 	// No life left, or the hero past the end line: the lose banner, the hero's fall where he

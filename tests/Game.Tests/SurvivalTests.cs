@@ -79,6 +79,9 @@ public class SurvivalTests : GameTest
 		Assert.Equal(falls ? "losebanner(Clone)" : "winbanner(Clone)", Banners().Single());
 		Seconds(5);
 		Assert.Single(Banners());
+		UnityEngine.Object.Destroy(GameObject.Find("janatele(Clone)"));
+		Seconds(2.1f);
+		Assert.Null(GameObject.Find("janatele(Clone)"));
 		if (!falls) return;
 		Assert.Equal("4:59", Clock());
 		Assert.Equal(GameObject.Find("Player").transform.position, GameObject.Find("janadead(Clone)").transform.position);
