@@ -50,14 +50,14 @@ public partial class heroDetect : MonoBehaviour {
 
 
 
-			// While the hero is alive, every physics step starts from a neutral state: facing
-			// right, not shooting, every weapon flag and hit flag cleared, idle set. The branches
-			// below set flags again only while a touch matches, so lifting every finger leaves the
-			// hero idle. When prefs.dead is true the previous flags are kept as they were.
+			// prefs.dead stays true while the hero can still die, and a loss clears it. After a
+			// loss, every physics step starts from a neutral state: facing right, not shooting,
+			// every weapon flag and hit flag cleared, idle set. The branches below set flags again
+			// only while a touch matches. While prefs.dead is true the previous flags are kept.
 			if (!prefs.dead) {
 				// Facing is forced to right here, before any touch is read. Every later check of
-				// prefs.rightroll or prefs.leftroll in this same step sees this value while the
-				// hero is alive. Only the single-touch Ended branch changes facing again.
+				// prefs.rightroll or prefs.leftroll in this same step sees this value. Only the
+				// single-touch Ended branch changes facing again.
 				prefs.rightroll = true;
 				prefs.leftroll = false;
 
