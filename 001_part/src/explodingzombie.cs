@@ -31,18 +31,18 @@ public class explodingzombie : UnityEngine.MonoBehaviour
         prefs.Zombiescreen++;
 		this.anim = ((UnityEngine.Animator) this.GetComponent(typeof(UnityEngine.Animator)));
 		{
-			System.Int32 _switch0 = (System.Int32) (prefs.stagetype);
+			System.Int32 _switch0 = prefs.stagetype;
 			// Each while(true) runs once and acts as a switch. Every branch breaks, so the loop
 			// never repeats.
 			while (true)
 			{
-				if (((System.Int32) (_switch0)) == ((System.Int32) (0)))
+				if (_switch0 == 0)
 				{
 					{
-						System.Int32 _switch1 = (System.Int32) (prefs.survivallvl);
+						System.Int32 _switch1 = prefs.survivallvl;
 						while (true)
 						{
-							if (((System.Int32) (_switch1)) == ((System.Int32) (1)))
+							if (_switch1 == 1)
 							{
 								// At survivallvl 1 and 2 survivallvl is not added to life. Plain
 								// plvl scaling only applies at these two levels.
@@ -55,14 +55,14 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch1)) == ((System.Int32) (2)))
+							else if (_switch1 == 2)
 							{
 								life = 4 + prefs.plvl;
 								random = UnityEngine.Random.Range(0.3f, 0.6f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch1)) == ((System.Int32) (3)))
+							else if (_switch1 == 3)
 							{
 								// From level 3 on, survivallvl is added as well. For example, with
 								// plvl 4 at level 3, life = 5 + 4 + 3 = 12.
@@ -71,42 +71,42 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch1)) == ((System.Int32) (4)))
+							else if (_switch1 == 4)
 							{
 								life = 7 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.7f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch1)) == ((System.Int32) (5)))
+							else if (_switch1 == 5)
 							{
 								life = 9 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.8f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch1)) == ((System.Int32) (6)))
+							else if (_switch1 == 6)
 							{
 								life = 11 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.8f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch1)) == ((System.Int32) (7)))
+							else if (_switch1 == 7)
 							{
 								life = 13 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.8f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch1)) == ((System.Int32) (8)))
+							else if (_switch1 == 8)
 							{
 								life = 15 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.9f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch1)) == ((System.Int32) (9)))
+							else if (_switch1 == 9)
 							{
 								// At level 9 with plvl 10, life = 20 + 10 + 9 = 39.
 								life = 20 + prefs.plvl + prefs.survivallvl;
@@ -119,13 +119,13 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 					}
 					break;
 				}
-				else if (((System.Int32) (_switch0)) == ((System.Int32) (1)))
+				else if (_switch0 == 1)
 				{
 					{
-						System.Int32 _switch2 = (System.Int32) (prefs.survivallvl);
+						System.Int32 _switch2 = prefs.survivallvl;
 						while (true)
 						{
-							if (((System.Int32) (_switch2)) == ((System.Int32) (1)))
+							if (_switch2 == 1)
 							{
 								// Stagetype 1 has the lowest base life of the four stage types.
 								// Levels 4 and 5 share base 5, and levels 6 and 7 share base 6.
@@ -134,56 +134,56 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch2)) == ((System.Int32) (2)))
+							else if (_switch2 == 2)
 							{
 								life = 3 + prefs.plvl;
 								random = UnityEngine.Random.Range(0.3f, 0.6f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch2)) == ((System.Int32) (3)))
+							else if (_switch2 == 3)
 							{
 								life = 4 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.6f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch2)) == ((System.Int32) (4)))
+							else if (_switch2 == 4)
 							{
 								life = 5 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.7f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch2)) == ((System.Int32) (5)))
+							else if (_switch2 == 5)
 							{
 								life = 5 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.8f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch2)) == ((System.Int32) (6)))
+							else if (_switch2 == 6)
 							{
 								life = 6 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.8f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch2)) == ((System.Int32) (7)))
+							else if (_switch2 == 7)
 							{
 								life = 6 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.8f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch2)) == ((System.Int32) (8)))
+							else if (_switch2 == 8)
 							{
 								life = 7 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.9f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch2)) == ((System.Int32) (9)))
+							else if (_switch2 == 9)
 							{
 								life = 8 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 1);
@@ -195,13 +195,13 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 					}
 					break;
 				}
-				else if (((System.Int32) (_switch0)) == ((System.Int32) (2)))
+				else if (_switch0 == 2)
 				{
 					{
-						System.Int32 _switch3 = (System.Int32) (prefs.survivallvl);
+						System.Int32 _switch3 = prefs.survivallvl;
 						while (true)
 						{
-							if (((System.Int32) (_switch3)) == ((System.Int32) (1)))
+							if (_switch3 == 1)
 							{
 								// Stagetype 2 starts from a higher base than stagetypes 0 and 3,
 								// while its speed ranges are the same as theirs.
@@ -210,56 +210,56 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch3)) == ((System.Int32) (2)))
+							else if (_switch3 == 2)
 							{
 								life = 7 + prefs.plvl;
 								random = UnityEngine.Random.Range(0.3f, 0.6f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch3)) == ((System.Int32) (3)))
+							else if (_switch3 == 3)
 							{
 								life = 9 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.6f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch3)) == ((System.Int32) (4)))
+							else if (_switch3 == 4)
 							{
 								life = 11 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.7f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch3)) == ((System.Int32) (5)))
+							else if (_switch3 == 5)
 							{
 								life = 13 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.8f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch3)) == ((System.Int32) (6)))
+							else if (_switch3 == 6)
 							{
 								life = 15 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.8f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch3)) == ((System.Int32) (7)))
+							else if (_switch3 == 7)
 							{
 								life = 16 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.8f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch3)) == ((System.Int32) (8)))
+							else if (_switch3 == 8)
 							{
 								life = 17 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.9f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch3)) == ((System.Int32) (9)))
+							else if (_switch3 == 9)
 							{
 								life = 20 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 1);
@@ -271,13 +271,13 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 					}
 					break;
 				}
-				else if (((System.Int32) (_switch0)) == ((System.Int32) (3)))
+				else if (_switch0 == 3)
 				{
 					{
-						System.Int32 _switch4 = (System.Int32) (prefs.survivallvl);
+						System.Int32 _switch4 = prefs.survivallvl;
 						while (true)
 						{
-							if (((System.Int32) (_switch4)) == ((System.Int32) (1)))
+							if (_switch4 == 1)
 							{
 								// Stagetype 3 uses exactly the same numbers as stagetype 0.
 								life = 3 + prefs.plvl;
@@ -285,56 +285,56 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch4)) == ((System.Int32) (2)))
+							else if (_switch4 == 2)
 							{
 								life = 4 + prefs.plvl;
 								random = UnityEngine.Random.Range(0.3f, 0.6f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch4)) == ((System.Int32) (3)))
+							else if (_switch4 == 3)
 							{
 								life = 5 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.6f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch4)) == ((System.Int32) (4)))
+							else if (_switch4 == 4)
 							{
 								life = 7 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.7f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch4)) == ((System.Int32) (5)))
+							else if (_switch4 == 5)
 							{
 								life = 9 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.8f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch4)) == ((System.Int32) (6)))
+							else if (_switch4 == 6)
 							{
 								life = 11 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.8f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch4)) == ((System.Int32) (7)))
+							else if (_switch4 == 7)
 							{
 								life = 13 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.8f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch4)) == ((System.Int32) (8)))
+							else if (_switch4 == 8)
 							{
 								life = 15 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 0.9f);
 								move = random;
 								break;
 							}
-							else if (((System.Int32) (_switch4)) == ((System.Int32) (9)))
+							else if (_switch4 == 9)
 							{
 								life = 20 + prefs.plvl + prefs.survivallvl;
 								random = UnityEngine.Random.Range(0.3f, 1);
@@ -355,7 +355,7 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 	{
 		// Clears all zombies at once. The object is Destroyed here, and the rest of Update is
 		// skipped this frame, because Destroy takes effect at the end of the frame.
-		if (((System.Boolean) (prefs.deathcontinue == true)))
+		if (prefs.deathcontinue == true)
 		{
 			prefs.Zombiescreen--;
 			UnityEngine.Object.Destroy(this.gameObject);
@@ -365,7 +365,7 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 
 		// Only ever sets walk to true. Nothing here resets it to false when the zombie turns
 		// sideways.
-		if (System.Convert.ToBoolean(zwalk))
+		if (zwalk)
         {
 
             this.anim.SetBool("walk", true);
@@ -378,20 +378,20 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 		UnityEngine.Ray ray2 = new UnityEngine.Ray(this.transform.position, UnityEngine.Vector3.left);
 		// Below y 5 it only moves upward and clears the sideways flags. From y 5 up it stops
 		// climbing.
-		if (((System.Boolean) (this.transform.position.y < 5)))
+		if (this.transform.position.y < 5)
 		{
 			zwalk = true;
 			zright = false;
 			zleft = false;
 			this.transform.Translate(UnityEngine.Vector3.up * move * UnityEngine.Time.deltaTime);
 		}
-		if (((System.Boolean) (this.transform.position.y >= 5)))
+		if (this.transform.position.y >= 5)
 		{
 			 // deHeight is used here as the ray length: a Player more than 5 units to the side is
 			 // not detected.
 			 if (UnityEngine.Physics.Raycast(ray, out hit1, deHeight))
 			{
-				if (((System.Boolean) (hit1.collider.tag == "Player")))
+				if (hit1.collider.tag == "Player")
 				{
 					zwalk = false;
 					zright = true;
@@ -403,7 +403,7 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 			 // wins the flags because it is set last.
 			 if (UnityEngine.Physics.Raycast(ray2, out hit1, deHeight))
 			{
-				if (((System.Boolean) (hit1.collider.tag == "Player")))
+				if (hit1.collider.tag == "Player")
 				{
 					zwalk = false;
 					zright = false;
@@ -420,7 +420,7 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 		// Reaching y 4.5 counts as a kill, pays 10 gold and costs the player one life. This check
 		// is 0.5 below the y 5 sideways threshold, so it normally fires before any sideways
 		// movement starts.
-		if (((System.Boolean) (this.transform.position.y > 4.5f)))
+		if (this.transform.position.y > 4.5f)
 		{
             zdead.GetComponent<UnityEngine.AudioSource>().Play();
             prefs.kills++;
@@ -443,7 +443,7 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 		UnityEngine.GameObject break1 = UnityEngine.GameObject.Find("breakAudio");
 		// A hit only does damage while life is above 0. The lethal check below then runs in the
 		// same call, so the killing bullet both damages and kills, paying 1 gold each time.
-		if (((System.Boolean) (other.gameObject.tag == "bullet") && ((System.Boolean) (this.life > 0))))
+		if ((other.gameObject.tag == "bullet") && (this.life > 0))
 		{
 			zdead.GetComponent<UnityEngine.AudioSource>().Play();
 			// Bonus damage is stepped by plvl in bands of 5. For example, plvl 22 gives atkpower
@@ -464,7 +464,7 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 
 		// With no guard against repeat triggers, a second bullet entering in the same frame,
 		// before Destroy takes effect, would run this block again and double count.
-		if (((System.Boolean) (other.gameObject.tag == "bullet") && ((System.Boolean) (this.life <= 0))))
+		if ((other.gameObject.tag == "bullet") && (this.life <= 0))
 		{
 			zdead.GetComponent<UnityEngine.AudioSource>().Play();
 			prefs.kills = prefs.kills + 1;
@@ -478,7 +478,7 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 
 		// Touching the Player counts as a kill for 3 gold but, unlike the y 4.5 path, does not
 		// reduce plife.
-		if (((System.Boolean) (other.gameObject.tag == "Player")))
+		if (other.gameObject.tag == "Player")
 		{
 
 			zdead.GetComponent<UnityEngine.AudioSource>().Play();
@@ -495,7 +495,7 @@ public class explodingzombie : UnityEngine.MonoBehaviour
 
 
 		// Blast kills ignore life and pay 5 gold. Unlike the Player path, they spawn no pblood.
-		if (((System.Boolean) (other.gameObject.tag == "explode")))
+		if (other.gameObject.tag == "explode")
 		{
 
 			zdead.GetComponent<UnityEngine.AudioSource>().Play();

@@ -9,13 +9,13 @@ public class ezdead : UnityEngine.MonoBehaviour
 	{
 		// calldead starts true, so this runs on the first frame. It is set to false before the
 		// coroutine starts, which keeps later frames from starting another.
-		if (((System.Boolean) (System.Convert.ToBoolean(calldead))))
+		if (calldead)
 		{
 			System.Int32 depth = 2;
 			UnityEngine.Vector3 pos = this.transform.position;
 			System.Single newZ;
 			// Pushes the object to z = 2, keeping x and y.
-			pos.z = newZ = ((System.Int32) (depth));
+			pos.z = newZ = depth;
 			UnityEngine.Vector3 newPos;
 			this.transform.position = newPos = pos;
 			// Zombiespawn is decremented once per effect, on its first frame.

@@ -10,13 +10,13 @@ public class ezexplode : UnityEngine.MonoBehaviour
 	{
 		// Runs once. calldead is cleared before the coroutine starts, so only one coroutine is
 		// ever started.
-		if (((System.Boolean) (System.Convert.ToBoolean(calldead))))
+		if (calldead)
 		{
 			System.Int32 depth = 2;
 			UnityEngine.Vector3 pos = this.transform.position;
 			System.Single newZ;
 			// The same z = 2 placement as ezdead, with x and y unchanged.
-			pos.z = newZ = ((System.Int32) (depth));
+			pos.z = newZ = depth;
 			UnityEngine.Vector3 newPos;
 			this.transform.position = newPos = pos;
 

@@ -26,65 +26,65 @@ public class fatzombie : UnityEngine.MonoBehaviour
 		this.anim = ((UnityEngine.Animator) this.GetComponent(typeof(UnityEngine.Animator)));
 		{
 			// Any storynum outside 1 to 12 keeps the inspector value of life, which defaults to 3.
-			System.Int32 _switch5 = (System.Int32) (prefs.storynum);
+			System.Int32 _switch5 = prefs.storynum;
 			while (true)
 			{
-				if (((System.Int32) (_switch5)) == ((System.Int32) (12)))
+				if (_switch5 == 12)
 				{
 					life = 6;
 					break;
 				}
-				else if (((System.Int32) (_switch5)) == ((System.Int32) (11)))
+				else if (_switch5 == 11)
 				{
 					life = 6;
 					break;
 				}
-				else if (((System.Int32) (_switch5)) == ((System.Int32) (10)))
+				else if (_switch5 == 10)
 				{
 					life = 6;
 					break;
 				}
-				else if (((System.Int32) (_switch5)) == ((System.Int32) (9)))
+				else if (_switch5 == 9)
 				{
 					life = 5;
 					break;
 				}
-				else if (((System.Int32) (_switch5)) == ((System.Int32) (8)))
+				else if (_switch5 == 8)
 				{
 					life = 5;
 					break;
 				}
-				else if (((System.Int32) (_switch5)) == ((System.Int32) (7)))
+				else if (_switch5 == 7)
 				{
 					life = 5;
 					break;
 				}
-				else if (((System.Int32) (_switch5)) == ((System.Int32) (6)))
+				else if (_switch5 == 6)
 				{
 					life = 4;
 					break;
 				}
-				else if (((System.Int32) (_switch5)) == ((System.Int32) (5)))
+				else if (_switch5 == 5)
 				{
 					life = 4;
 					break;
 				}
-				else if (((System.Int32) (_switch5)) == ((System.Int32) (4)))
+				else if (_switch5 == 4)
 				{
 					life = 4;
 					break;
 				}
-				else if (((System.Int32) (_switch5)) == ((System.Int32) (3)))
+				else if (_switch5 == 3)
 				{
 					life = 3;
 					break;
 				}
-				else if (((System.Int32) (_switch5)) == ((System.Int32) (2)))
+				else if (_switch5 == 2)
 				{
 					life = 3;
 					break;
 				}
-				else if (((System.Int32) (_switch5)) == ((System.Int32) (1)))
+				else if (_switch5 == 1)
 				{
 					life = 3;
 					break;
@@ -95,67 +95,67 @@ public class fatzombie : UnityEngine.MonoBehaviour
 		}
 		// Both plvl bands up to 20 repeat the first switch, so for plvl <= 20 the result equals
 		// the first lookup.
-		if (((System.Boolean) (prefs.plvl <= 10)))
+		if (prefs.plvl <= 10)
 		{
-			System.Int32 _switch6 = (System.Int32) (prefs.storynum);
+			System.Int32 _switch6 = prefs.storynum;
 			while (true)
 			{
-				if (((System.Int32) (_switch6)) == ((System.Int32) (12)))
+				if (_switch6 == 12)
 				{
 					life = 6;
 					break;
 				}
-				else if (((System.Int32) (_switch6)) == ((System.Int32) (11)))
+				else if (_switch6 == 11)
 				{
 					life = 6;
 					break;
 				}
-				else if (((System.Int32) (_switch6)) == ((System.Int32) (10)))
+				else if (_switch6 == 10)
 				{
 					life = 6;
 					break;
 				}
-				else if (((System.Int32) (_switch6)) == ((System.Int32) (9)))
+				else if (_switch6 == 9)
 				{
 					life = 5;
 					break;
 				}
-				else if (((System.Int32) (_switch6)) == ((System.Int32) (8)))
+				else if (_switch6 == 8)
 				{
 					life = 5;
 					break;
 				}
-				else if (((System.Int32) (_switch6)) == ((System.Int32) (7)))
+				else if (_switch6 == 7)
 				{
 					life = 5;
 					break;
 				}
-				else if (((System.Int32) (_switch6)) == ((System.Int32) (6)))
+				else if (_switch6 == 6)
 				{
 					life = 4;
 					break;
 				}
-				else if (((System.Int32) (_switch6)) == ((System.Int32) (5)))
+				else if (_switch6 == 5)
 				{
 					life = 4;
 					break;
 				}
-				else if (((System.Int32) (_switch6)) == ((System.Int32) (4)))
+				else if (_switch6 == 4)
 				{
 					life = 4;
 					break;
 				}
-				else if (((System.Int32) (_switch6)) == ((System.Int32) (3)))
+				else if (_switch6 == 3)
 				{
 					life = 3;
 					break;
 				}
-				else if (((System.Int32) (_switch6)) == ((System.Int32) (2)))
+				else if (_switch6 == 2)
 				{
 					life = 3;
 					break;
 				}
-				else if (((System.Int32) (_switch6)) == ((System.Int32) (1)))
+				else if (_switch6 == 1)
 				{
 					life = 3;
 					break;
@@ -164,67 +164,67 @@ public class fatzombie : UnityEngine.MonoBehaviour
 				break;
 			}
 		}
-		else if (((System.Boolean) (prefs.plvl <= 20 && prefs.plvl > 10)))
+		else if (prefs.plvl <= 20 && prefs.plvl > 10)
 		{
-			System.Int32 _switch7 = (System.Int32) (prefs.storynum);
+			System.Int32 _switch7 = prefs.storynum;
 			while (true)
 			{
-				if (((System.Int32) (_switch7)) == ((System.Int32) (12)))
+				if (_switch7 == 12)
 				{
 					life = 6;
 					break;
 				}
-				else if (((System.Int32) (_switch7)) == ((System.Int32) (11)))
+				else if (_switch7 == 11)
 				{
 					life = 6;
 					break;
 				}
-				else if (((System.Int32) (_switch7)) == ((System.Int32) (10)))
+				else if (_switch7 == 10)
 				{
 					life = 6;
 					break;
 				}
-				else if (((System.Int32) (_switch7)) == ((System.Int32) (9)))
+				else if (_switch7 == 9)
 				{
 					life = 5;
 					break;
 				}
-				else if (((System.Int32) (_switch7)) == ((System.Int32) (8)))
+				else if (_switch7 == 8)
 				{
 					life = 5;
 					break;
 				}
-				else if (((System.Int32) (_switch7)) == ((System.Int32) (7)))
+				else if (_switch7 == 7)
 				{
 					life = 5;
 					break;
 				}
-				else if (((System.Int32) (_switch7)) == ((System.Int32) (6)))
+				else if (_switch7 == 6)
 				{
 					life = 4;
 					break;
 				}
-				else if (((System.Int32) (_switch7)) == ((System.Int32) (5)))
+				else if (_switch7 == 5)
 				{
 					life = 4;
 					break;
 				}
-				else if (((System.Int32) (_switch7)) == ((System.Int32) (4)))
+				else if (_switch7 == 4)
 				{
 					life = 4;
 					break;
 				}
-				else if (((System.Int32) (_switch7)) == ((System.Int32) (3)))
+				else if (_switch7 == 3)
 				{
 					life = 3;
 					break;
 				}
-				else if (((System.Int32) (_switch7)) == ((System.Int32) (2)))
+				else if (_switch7 == 2)
 				{
 					life = 3;
 					break;
 				}
-				else if (((System.Int32) (_switch7)) == ((System.Int32) (1)))
+				else if (_switch7 == 1)
 				{
 					life = 3;
 					break;
@@ -233,12 +233,12 @@ public class fatzombie : UnityEngine.MonoBehaviour
 				break;
 			}
 		}
-		else if (((System.Boolean) (prefs.plvl <= 30 && prefs.plvl > 20)))
+		else if (prefs.plvl <= 30 && prefs.plvl > 20)
 		{
 			// From plvl 21 to 30, life is 5 whatever the storynum; above 30 it is 6.
 			life = 5;
 		}
-		else if (((System.Boolean) (prefs.plvl > 30)))
+		else if (prefs.plvl > 30)
 		{
 			life = 6;
 		}
@@ -250,7 +250,7 @@ public class fatzombie : UnityEngine.MonoBehaviour
         bool deathFlag = true;
 		// Destroy is deferred to the end of the frame, so the Instantiate after it still reads a
 		// valid position.
-		if (((System.Boolean) (prefs.deathcontinue == deathFlag)))
+		if (prefs.deathcontinue == deathFlag)
 		{
 			prefs.Zombiescreen--;
 			UnityEngine.Object.Destroy(this.gameObject);
@@ -259,28 +259,28 @@ public class fatzombie : UnityEngine.MonoBehaviour
 		
 		// The four flags are checked in order. If several are true, the last one checked sets the
 		// animator: attack beats hit2, hit2 beats hit1, and hit1 beats walk.
-		if (((System.Boolean) (System.Convert.ToBoolean(fzwalk))))
+		if (fzwalk)
 		{
 			this.anim.SetBool("walk", true);
 			this.anim.SetBool("hit1", false);
 			this.anim.SetBool("hit2", false);
 			this.anim.SetBool("hand", false);
 		}
-		if (((System.Boolean) (System.Convert.ToBoolean(fzhit1))))
+		if (fzhit1)
 		{
 			this.anim.SetBool("walk", false);
 			this.anim.SetBool("hit1", true);
 			this.anim.SetBool("hit2", false);
 			this.anim.SetBool("hand", false);
 		}
-		if (((System.Boolean) (System.Convert.ToBoolean(fzhit2))))
+		if (fzhit2)
 		{
 			this.anim.SetBool("walk", false);
 			this.anim.SetBool("hit1", false);
 			this.anim.SetBool("hit2", true);
 			this.anim.SetBool("hand", false);
 		}
-		if (((System.Boolean) (System.Convert.ToBoolean(fzattack))))
+		if (fzattack)
 		{
 			this.anim.SetBool("walk", false);
 			this.anim.SetBool("hit1", false);
@@ -294,14 +294,14 @@ public class fatzombie : UnityEngine.MonoBehaviour
 		
 		// While gothit is set, neither branch runs, so the zombie freezes in place for the 0.1
 		// second hit pause.
-		if (((System.Boolean) (attack == true && gothit == false)))
+		if (attack == true && gothit == false)
 		{
 			fzwalk = false;
 			fzhit1 = false;
 			fzhit2 = false;
 			fzattack = true;
 		}
-		if (((System.Boolean) (attack == false && gothit == false)))
+		if (attack == false && gothit == false)
 		{
 			fzwalk = true;
 			fzhit1 = false;
@@ -311,16 +311,16 @@ public class fatzombie : UnityEngine.MonoBehaviour
 		}
 		
 		// Below -3.8 any attack pose is cancelled, so attacks only happen from -3.8 up.
-		if (((System.Boolean) (this.transform.position.y < - 3.8f)))
+		if (this.transform.position.y < - 3.8f)
 		{
 			attack = false;
 		}
 		
 		// Only one attackwalk coroutine runs at a time: call is cleared here and set back only at
 		// the coroutine's end.
-		if (((System.Boolean) (this.transform.position.y < 5)))
+		if (this.transform.position.y < 5)
 		{
-			if (((System.Boolean) (this.transform.position.y >= - 3.8f && call != false)))
+			if (this.transform.position.y >= - 3.8f && call != false)
 			{
 				call = false;
 				StartCoroutine(this.attackwalk());
@@ -334,7 +334,7 @@ public class fatzombie : UnityEngine.MonoBehaviour
 		UnityEngine.GameObject fzhit = UnityEngine.GameObject.Find("mzfzhitAudio");
 		UnityEngine.GameObject break1 = UnityEngine.GameObject.Find("breakAudio");
 		// Damage is 1 per bullet regardless of plvl, unlike the exploding zombie.
-		if (((System.Boolean) (other.gameObject.tag == "bullet" && this.life > 0)))
+		if (other.gameObject.tag == "bullet" && this.life > 0)
 		{
 			fzhit.GetComponent<UnityEngine.AudioSource>().Play();
 			--this.life;
@@ -345,7 +345,7 @@ public class fatzombie : UnityEngine.MonoBehaviour
 
 		// Runs in the same call after the damage check, so the bullet that reaches 0 life kills at
 		// once.
-		if (((System.Boolean) (other.gameObject.tag == "bullet" && this.life <= 0)))
+		if (other.gameObject.tag == "bullet" && this.life <= 0)
 		{
 			fzdead.GetComponent<UnityEngine.AudioSource>().Play();
 			this.life = 0;
@@ -360,7 +360,7 @@ public class fatzombie : UnityEngine.MonoBehaviour
 		}
 
 		// A blast kills at any life for 80 gold, against 70 for a bullet kill.
-		if (((System.Boolean) (other.gameObject.tag == "explode")))
+		if (other.gameObject.tag == "explode")
 		{
 			fzhit.GetComponent<UnityEngine.AudioSource>().Play();
 			break1.GetComponent<UnityEngine.AudioSource>().Play();
@@ -377,7 +377,7 @@ public class fatzombie : UnityEngine.MonoBehaviour
 
 		// Only signals the end line. The zombie is not removed and Zombiescreen is not changed
 		// here.
-		if (((System.Boolean) (other.gameObject.tag == "deadzone")))
+		if (other.gameObject.tag == "deadzone")
 		{
 			prefs.endline = true;
 		}
@@ -389,49 +389,49 @@ public class fatzombie : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator Hit()
 	{
-		if (((System.Boolean) (this.life == 6)))
+		if (this.life == 6)
 		{
 			this.fzwalk = false;
 			this.fzhit1 = true;
 			this.fzhit2 = false;
 			this.fzattack = false;
 		}
-		if (((System.Boolean) (this.life == 5)))
+		if (this.life == 5)
 		{
 			this.fzwalk = false;
 			this.fzhit1 = false;
 			this.fzhit2 = true;
 			this.fzattack = false;
 		}
-		if (((System.Boolean) (life == 4)))
+		if (life == 4)
 		{
 			this.fzwalk = false;
 			this.fzhit1 = true;
 			this.fzhit2 = false;
 			this.fzattack = false;
 		}
-		if (((System.Boolean) (life == 3)))
+		if (life == 3)
 		{
 			this.fzwalk = false;
 			this.fzhit1 = false;
 			this.fzhit2 = true;
 			this.fzattack = false;
 		}
-		if (((System.Boolean) (life == 2)))
+		if (life == 2)
 		{
 			this.fzwalk = false;
 			this.fzhit1 = true;
 			this.fzhit2 = false;
 			this.fzattack = false;
 		}
-		if (((System.Boolean) (life == 1)))
+		if (life == 1)
 		{
 			this.fzwalk = false;
 			this.fzhit1 = false;
 			this.fzhit2 = true;
 			this.fzattack = false;
 		}
-		if (((System.Boolean) (life <= 0)))
+		if (life <= 0)
 		{
 			this.fzwalk = false;
 			this.fzhit1 = false;
@@ -440,7 +440,7 @@ public class fatzombie : UnityEngine.MonoBehaviour
 		}
 		
 		yield return new UnityEngine.WaitForSeconds(0.1f);
-		if (((System.Boolean) (life >= 1)))
+		if (life >= 1)
 		{
 			this.fzwalk = true;
 			this.fzhit1 = false;
@@ -457,10 +457,10 @@ public class fatzombie : UnityEngine.MonoBehaviour
 		// never reached.
 		this.rannum = UnityEngine.Random.Range(0, 5);
 		{
-			System.Int32 _switch8 = (System.Int32) (rannum);
+			System.Int32 _switch8 = rannum;
 			while (true)
 			{
-				if (((System.Int32) (_switch8)) == ((System.Int32) (5)))
+				if (_switch8 == 5)
 				{
 					attack = true;
 					yield return new UnityEngine.WaitForSeconds(1);
@@ -468,7 +468,7 @@ public class fatzombie : UnityEngine.MonoBehaviour
 					yield return new UnityEngine.WaitForSeconds(1.5f);
 					break;
 				}
-				else if (((System.Int32) (_switch8)) == ((System.Int32) (4)))
+				else if (_switch8 == 4)
 				{
 					attack = true;
 					yield return new UnityEngine.WaitForSeconds(1);
@@ -476,12 +476,12 @@ public class fatzombie : UnityEngine.MonoBehaviour
 					yield return new UnityEngine.WaitForSeconds(3);
 					break;
 				}
-				else if (((System.Int32) (_switch8)) == ((System.Int32) (3)))
+				else if (_switch8 == 3)
 				{
 					attack = false; 
 					break;
 				}
-				else if (((System.Int32) (_switch8)) == ((System.Int32) (2)))
+				else if (_switch8 == 2)
 				{
 					attack = true;
 					yield return new UnityEngine.WaitForSeconds(1);
@@ -489,7 +489,7 @@ public class fatzombie : UnityEngine.MonoBehaviour
 					yield return new UnityEngine.WaitForSeconds(2);
 					break;
 				}
-				else if (((System.Int32) (_switch8)) == ((System.Int32) (1)))
+				else if (_switch8 == 1)
 				{
 					attack = true;
 					yield return new UnityEngine.WaitForSeconds(1);
@@ -497,7 +497,7 @@ public class fatzombie : UnityEngine.MonoBehaviour
 					yield return new UnityEngine.WaitForSeconds(1.7f);
 					break;
 				}
-				else if (((System.Int32) (_switch8)) == ((System.Int32) (0)))
+				else if (_switch8 == 0)
 				{
 					attack = false;
 					break;
@@ -508,11 +508,11 @@ public class fatzombie : UnityEngine.MonoBehaviour
 		}
 		// After the branch, attack is always false, so only the 3 second wait runs. For example,
 		// case 4 totals 1 + 3 + 3 = 7 seconds before call is reset.
-		if (((System.Boolean) (attack == true)))
+		if (attack == true)
 		{
 			yield return new UnityEngine.WaitForSeconds(1.5f);
 		}
-		if (((System.Boolean) (attack == false)))
+		if (attack == false)
 		{
 			yield return new UnityEngine.WaitForSeconds(3);
 		}
