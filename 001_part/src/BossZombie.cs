@@ -75,9 +75,8 @@ public class BossZombie:MonoBehaviour
 
 	public virtual void Update()
 	{
-		var de = true;
 		// When deathcontinue is set the boss is cleared with its death effect but no reward.
-		if (prefs.deathcontinue == de)
+		if (prefs.deathcontinue)
 		{
 			prefs.Zombiescreen--;
 			prefs.bzcount = false;

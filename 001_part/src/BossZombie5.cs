@@ -60,7 +60,6 @@ void Start () {
 /// </summary>
 void Update () {
     
-		bool gameOver=true;
 
  // The translate is followed by a snap, so x always ends the block at exactly 2.
  if(transform.position.x > 2){
@@ -76,7 +75,7 @@ if(transform.position.x < -2){
 
       // Destroy only takes effect at the end of the frame, so transform.position is still valid
       // for the Instantiate that follows.
-      if(prefs.deathcontinue == gameOver){
+      if(prefs.deathcontinue){
      prefs.Zombiescreen--;
      Destroy(gameObject);
      Instantiate(deadze, transform.position, Quaternion.identity);

@@ -55,7 +55,6 @@ void Start () {
 
 void Update () {
     
- bool gameOver=true;
 
  // The translate is followed by a snap, so x always ends the block at exactly 2.
  if(transform.position.x > 2){
@@ -71,7 +70,7 @@ void Update () {
 
   // Destroy only takes effect at the end of the frame, so the Instantiate that follows can still
   // read transform.position.
-  if(prefs.deathcontinue == gameOver){
+  if(prefs.deathcontinue){
      prefs.Zombiescreen--;
      Destroy(gameObject);
      Instantiate(deadz, transform.position, Quaternion.identity);
@@ -210,7 +209,6 @@ void Update () {
  }
 
  void OnTriggerEnter(Collider other){
-         bool gameOver=true;
          GameObject zombieDead = GameObject.Find("z2Audio");
          GameObject breakzombieSfx2=GameObject.Find("breakAudio");
 
@@ -265,9 +263,8 @@ void Update () {
         }
 
 
-            // gameOver here is a local that is always true, so this is the kill-while-attacking
-            // case. It awards no gold and despawns through waitdie.
-            if(other.gameObject.tag == "bullet" && life<=0 &&attack==gameOver && !dying){
+            // The kill-while-attacking case awards no gold and despawns through waitdie.
+            if(other.gameObject.tag == "bullet" && life<=0 &&attack && !dying){
            dying=true;
            zombieDead.GetComponent<AudioSource>().Play();
            life=0;

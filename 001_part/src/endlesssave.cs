@@ -21,8 +21,6 @@ public class endlesssave : MonoBehaviour
 
     public virtual void Update()
     {
-        // Always true, so the comparisons against it below just test for true.
-        bool enabled=true;		
         // Writes the stats keys to PlayerPrefs on every frame, alongside the 0.1 s autosave.
         OnSaveStats();
 	    // A GameObject named "Playeryaxis" must exist while rolling is enabled, or player is null
@@ -44,7 +42,7 @@ public class endlesssave : MonoBehaviour
             transform.position =pos2;
     	}
     	
-	    if(prefs.endline==enabled)
+	    if(prefs.endline)
     	{
         	// Integer division drops the remainder, e.g. score 95 gives agold 9.
         	prefs.agold=prefs.score/10;
@@ -52,7 +50,7 @@ public class endlesssave : MonoBehaviour
 	        	prefs.slvl=prefs.plvl;	
         	// call is cleared before the coroutine starts, so reaching the finish line on later
         	// frames does not start a second scene change.
-        	if(call == enabled)
+        	if(call)
         	{
         		call=false;
         		StartCoroutine(waitLoadWin(2));	

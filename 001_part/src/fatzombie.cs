@@ -247,10 +247,9 @@ public class fatzombie : UnityEngine.MonoBehaviour
 	// Update is called once per frame
     public virtual void  Update()
 	{
-        bool deathFlag = true;
 		// Destroy is deferred to the end of the frame, so the Instantiate after it still reads a
 		// valid position.
-		if (prefs.deathcontinue == deathFlag)
+		if (prefs.deathcontinue)
 		{
 			prefs.Zombiescreen--;
 			UnityEngine.Object.Destroy(this.gameObject);

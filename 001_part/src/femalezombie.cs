@@ -175,8 +175,7 @@ public bool gothit;
 	
 	// When prefs.deathcontinue is true every female zombie removes itself, spawning the normal
 	// corpse.
-	bool Hp0 = true;
-	if (prefs.deathcontinue == Hp0){
+	if (prefs.deathcontinue){
 	
 		prefs.Zombiescreen--;
 		Destroy(gameObject);
@@ -247,8 +246,6 @@ public bool gothit;
 	public virtual void OnTriggerEnter (Collider other){
 		if (dying)
 			return;
-		// This local bool is always true, so the comparison below means attack is true.
-		bool anim = true;
 		GameObject dead  = GameObject.Find("z2Audio");
 		GameObject breakz = GameObject.Find("breakAudio");
 		
@@ -282,7 +279,7 @@ public bool gothit;
 		
 	
 		// Deaths during an attack wait 0.3 s in waitdie before the corpse appears.
-		if (other.gameObject.tag == "bullet" && life <= 0 && attack == anim){
+		if (other.gameObject.tag == "bullet" && life <= 0 && attack){
 			dead.GetComponent<AudioSource>().Play();
 			life = 0;
 			prefs.kills++;

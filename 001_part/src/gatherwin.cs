@@ -117,11 +117,10 @@ public class gatherwin : MonoBehaviour
     }
     IEnumerator waitgameover(float waitTime)
 	{
-    bool and = true;
     GameObject Player = GameObject.Find("Player");
     prefs.lose = true;
     // A loss shows nothing once a win has been flagged, which stops both banners from appearing.
-    if (prefs.dead == and && prefs.win == false){
+    if (prefs.dead && prefs.win == false){
 			prefs.dead = false;
 			Instantiate(losebanner, new Vector3(0,0,0), Quaternion.identity);
 			prefs.disableroll = true;
@@ -149,10 +148,9 @@ public class gatherwin : MonoBehaviour
     /// </summary>
     IEnumerator waitLoadWin(float waitTime)
     {
-			bool and = true;
             // This checks prefs.lose, which waitgameover sets, so a loss that has already started
             // stops the win banner.
-            if (dead == and && prefs.lose == false){
+            if (dead && prefs.lose == false){
 					Instantiate(winbanner, new Vector3(0,0,0), Quaternion.identity);
                     dead = false;
             }

@@ -89,11 +89,10 @@ public class gettingreadytogowinmuscle : MonoBehaviour
     }
     IEnumerator waitgameover(float waitTime)
 	{
-    bool and = true;
     GameObject Player = GameObject.Find("Player");
     // Unlike the gather level, this does not check prefs.win or set prefs.lose, so a loss can
     // follow a win here.
-    if (prefs.dead == and){
+    if (prefs.dead){
 			prefs.dead = false;
 			Instantiate(losebanner, new Vector3(0,0,0), Quaternion.identity);
 			prefs.disableroll = true;
@@ -118,10 +117,9 @@ public class gettingreadytogowinmuscle : MonoBehaviour
 
     IEnumerator waitLoadWin(float waitTime)
     {
-			bool and = true;
             // callonce, not dead, guards this banner, and it is never set back to true outside
             // Start. So the win banner shows once per level load.
-            if (callonce == and){
+            if (callonce){
 				callonce = false;
 					Instantiate(winbanner, new Vector3(0,0,0), Quaternion.identity);
             }

@@ -147,11 +147,10 @@ if (prefs.endline == true)
 	public virtual IEnumerator waitgameover(float waitTime){
 	
 	// prevents loads after kills
-	bool add = true;
 	
 	GameObject Player = GameObject.Find ("Player");
 	prefs.lose = true;
-	if (prefs.dead == add && !prefs.win) {
+	if (prefs.dead && !prefs.win) {
 	prefs.dead = false;
 	prefs.disableroll = true;
 	Instantiate (losebanner, new Vector3(0,0,0), Quaternion.identity);
@@ -175,10 +174,9 @@ if (prefs.endline == true)
 	public virtual IEnumerator waitLoadWin(float waitTime){
 	
 	// prevents loads after kills
-	bool add = true;
 	// The win banner appears only when no loss has started. Clearing call2 then also blocks the
 	// game-over routine.
-	if (call2 == add && !prefs.lose) {  // PREVENTS REPEATITITIVEEEENESSSNESS
+	if (call2 && !prefs.lose) {  // PREVENTS REPEATITITIVEEEENESSSNESS
 	Instantiate (winbanner, new Vector3(0,0,0), Quaternion.identity);
 	call2 = false;
 	}

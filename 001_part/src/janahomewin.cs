@@ -41,7 +41,6 @@ public	class janahomewin : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool yes = true;
 		reqtext.GetComponent<TextMesh>().text = string.Empty + prefs.sfatkills;
 		if (prefs.sfatkills <= 0)
 		{
@@ -76,19 +75,19 @@ public	class janahomewin : MonoBehaviour
 			prefs.agold = prefs.score / 10;
 			StartCoroutine(waitgameover(3f));
 		}
-		if (prefs.sfatkills <= 0 && call == yes)
+		if (prefs.sfatkills <= 0 && call)
 		{
 			call = false;
 			StartCoroutine(waitLoadWin(2f));
 		}
-		if (prefs.endline == yes)
+		if (prefs.endline)
 		{
 			prefs.agold = prefs.score / 10;
 			StartCoroutine(waitgameover(3f));
 		}
 		// call blocks new hit handling until waithit clears gothit 0.1 seconds later, and also
 		// keeps the hit path from starting while a win is pending.
-		if (call == yes && prefs.gothit == yes)
+		if (call && prefs.gothit)
 		{
 			call = false;
 			StartCoroutine(waithit(0.1f));
@@ -97,11 +96,10 @@ public	class janahomewin : MonoBehaviour
 	
 	public virtual IEnumerator waitgameover(float waitTime)
 	{
-		bool yes = true;
 		GameObject Player = GameObject.Find("Player");
 		prefs.lose = true;
 		// prefs.win being set stops the lose banner from appearing over a win.
-		if (prefs.dead == yes && !prefs.win)
+		if (prefs.dead && !prefs.win)
 		{
 			prefs.dead = false;
 			Instantiate(losebanner, new Vector3(0, 0, 0), Quaternion.identity);
@@ -126,10 +124,9 @@ public	class janahomewin : MonoBehaviour
 	
 	public virtual IEnumerator waitLoadWin(float waitTime)
 	{
-		bool yes = true;
 		// prefs.lose is set by waitgameover, so a loss that has already begun suppresses the win
 		// banner.
-		if (call2 == yes && !prefs.lose)
+		if (call2 && !prefs.lose)
 		{
 			Instantiate(winbanner, new Vector3(0, 0, 0), Quaternion.identity);
 			call2 = false;

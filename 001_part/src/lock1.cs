@@ -20,7 +20,6 @@ public class lock1 : MonoBehaviour
 	public virtual void Update()
 	{
 
-		var isTrue = true;
 
 		Vector3 lockactivepos = new Vector3(-1.93f, 4.06f, -4);
 		Vector3 lockdeactivepos = new Vector3(-1.93f, 100, -4);
@@ -170,7 +169,7 @@ public class lock1 : MonoBehaviour
 			}
 
 		}
-		else if (prefs.levelnot == isTrue)
+		else if (prefs.levelnot)
 		{
 			transform.position = lockdeactivepos;
 		}

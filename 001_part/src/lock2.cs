@@ -18,7 +18,6 @@ public class lock2 : MonoBehaviour
 	public virtual void Update()
 	{
 
-		var isTrue = true;
 
 		// Slot 2 of the grid; it shares the row of lock1 and sits at the centre column, x = 0.
 		Vector3 lockactivepos = new Vector3(0, 4.06f, -4);
@@ -179,7 +178,7 @@ public class lock2 : MonoBehaviour
 		}
 
 
-		else if (prefs.levelnot == isTrue)
+		else if (prefs.levelnot)
 		{
 			transform.position = lockdeactivepos;
 		}

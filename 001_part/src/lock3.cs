@@ -18,7 +18,6 @@ public class lock3 : MonoBehaviour
 	public virtual void Update()
 	{
 
-		var isTrue = true;
 
 		// Slot 3, the right column of the top row. The hidden position uses x = -1.93 like every
 		// other lock; only y = 100 matters for hiding.
@@ -178,7 +177,7 @@ public class lock3 : MonoBehaviour
 		}
 
 
-		else if (prefs.levelnot == isTrue)
+		else if (prefs.levelnot)
 		{
 			transform.position = lockdeactivepos;
 		}

@@ -18,7 +18,6 @@ public class lock4 : MonoBehaviour
 	public virtual void Update()
 	{
 
-		var isTrue = true;
 
 		// Slot 4 starts the second row, at y = 2.23 and the left column.
 		Vector3 lockactivepos = new Vector3(-1.93f, 2.23f, -4);
@@ -178,7 +177,7 @@ public class lock4 : MonoBehaviour
 		}
 
 
-		else if (prefs.levelnot == isTrue)
+		else if (prefs.levelnot)
 		{
 			transform.position = lockdeactivepos;
 		}

@@ -18,7 +18,6 @@ public class lock5 : MonoBehaviour
 	public virtual void Update()
 	{
 
-		var isTrue = true;
 
 		// Slot 5, the centre of the second row.
 		Vector3 lockactivepos = new Vector3(0, 2.23f, -4);
@@ -178,7 +177,7 @@ public class lock5 : MonoBehaviour
 		}
 
 
-		else if (prefs.levelnot == isTrue)
+		else if (prefs.levelnot)
 		{
 			transform.position = lockdeactivepos;
 		}

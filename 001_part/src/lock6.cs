@@ -17,7 +17,6 @@ public class lock6 : MonoBehaviour
 	public virtual void Update()
 	{
 
-		var isTrue = true;
 
 		// Slot 6, the right column of the second row.
 		Vector3 lockactivepos = new Vector3(1.93f, 2.23f, -4);
@@ -178,7 +177,7 @@ public class lock6 : MonoBehaviour
 		}
 
 
-		else if (prefs.levelnot == isTrue)
+		else if (prefs.levelnot)
 		{
 			transform.position = lockdeactivepos;
 		}

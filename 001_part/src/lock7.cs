@@ -17,7 +17,6 @@ public class lock7 : MonoBehaviour
 	public virtual void Update()
 	{
 
-		var isTrue = true;
 
 		// Slot 7 starts the third row, at y = 0.36 and the left column.
 		Vector3 lockactivepos = new Vector3(-1.93f, 0.36f, -4);
@@ -177,7 +176,7 @@ public class lock7 : MonoBehaviour
 		}
 
 
-		else if (prefs.levelnot == isTrue)
+		else if (prefs.levelnot)
 		{
 			transform.position = lockdeactivepos;
 		}

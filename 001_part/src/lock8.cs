@@ -17,7 +17,6 @@ public class lock8 : MonoBehaviour
 	public virtual void Update()
 	{
 
-		var isTrue = true;
 
 		// Slot 8, the centre of the third row. No lock script covers slot 9 of the 9-level stride.
 		Vector3 lockactivepos = new Vector3(0, 0.36f, -4);
@@ -176,7 +175,7 @@ public class lock8 : MonoBehaviour
 		}
 
 
-		else if (prefs.levelnot == isTrue)
+		else if (prefs.levelnot)
 		{
 			transform.position = lockdeactivepos;
 		}

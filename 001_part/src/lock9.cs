@@ -17,9 +17,6 @@ public class lock9 : MonoBehaviour
 	
 	public virtual void  Update ()
 	{
-		// Only used to compare against levelnot; when levelnot is true the lock always goes to the
-		// locks position.
-		bool istay = true;
 		// lockf and locks differ in x sign and y, so the same object is shown at one of two fixed
 		// spots; z stays -4.
 		Vector3 lockf = new Vector3(1.93f,0.36f,-4);
@@ -116,7 +113,7 @@ public class lock9 : MonoBehaviour
 				}
 			}
 		}
-		else if(prefs.levelnot == istay) {
+		else if(prefs.levelnot) {
 			transform.position = locks;
 		}
 	}

@@ -39,7 +39,6 @@ public	class mallwin : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool yes = true;
 		if (prefs.Zombiespawn <= 0)
 		{
 			prefs.Zombiespawn = 0;
@@ -70,17 +69,17 @@ public	class mallwin : MonoBehaviour
 			prefs.agold = prefs.score / 10;
 			StartCoroutine(waitgameover(3f));
 		}
-		if (prefs.Zombiespawn <= 0 && call == yes)
+		if (prefs.Zombiespawn <= 0 && call)
 		{
 			call = false;
 			StartCoroutine(waitLoadWin(2f));
 		}
-		if (prefs.endline == yes)
+		if (prefs.endline)
 		{
 			prefs.agold = prefs.score / 10;
 			StartCoroutine(waitgameover(3f));
 		}
-		if (call == yes && prefs.gothit == yes)
+		if (call && prefs.gothit)
 		{
 			call = false;
 			StartCoroutine(waithit(0.1f));
@@ -89,15 +88,14 @@ public	class mallwin : MonoBehaviour
 	
 	public virtual IEnumerator waitgameover(float waitTime)
 	{
-		bool yes = true;
 		GameObject Player = GameObject.Find("Player");
 		prefs.lose = true;
-		if (prefs.dead == yes && !prefs.win)
+		if (prefs.dead && !prefs.win)
 		{
 			prefs.disableroll = true;
 			// callonce is shared with waitLoadWin, so whichever ending runs first is the only one
 			// that shows its effects.
-			if (callonce == yes)
+			if (callonce)
 			{
 				callonce = false;
 				Instantiate(losebanner, new Vector3(0, 0, 0), Quaternion.identity);
@@ -123,10 +121,9 @@ public	class mallwin : MonoBehaviour
 	
 	public virtual IEnumerator waitLoadWin(float waitTime)
 	{
-		bool yes = true;
 		// The win effects appear only if no loss has started and no earlier ending has used
 		// callonce.
-		if (callonce == yes && !prefs.lose)
+		if (callonce && !prefs.lose)
 		{
 			GameObject Player = GameObject.Find("Player");
 			callonce = false;

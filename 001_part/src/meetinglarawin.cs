@@ -55,7 +55,6 @@ public class meetinglarawin : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool yes = true;
 		// Concatenating with an empty string turns the int counter into text for the TextMesh.
 		reqtext.GetComponent<TextMesh>().text = RuntimeServices.op_Addition(string.Empty, prefs.sexplodingkills);
 		if (prefs.sexplodingkills <= 0)
@@ -88,19 +87,19 @@ public class meetinglarawin : MonoBehaviour
 			prefs.agold = prefs.score / 10;
 			StartCoroutine(waitgameover(3f));
 		}
-		if (prefs.sexplodingkills <= 0 && call == yes)
+		if (prefs.sexplodingkills <= 0 && call)
 		{
 			call = false;
 			StartCoroutine(waitLoadWin(2f));
 		}
-		if (prefs.endline == yes)
+		if (prefs.endline)
 		{
 			prefs.agold = prefs.score / 10;
 			StartCoroutine(waitgameover(3f));
 		}
 		// Clearing call here also blocks the win check until waithit sets it back after 0.1
 		// seconds.
-		if (call == yes && prefs.gothit == yes)
+		if (call && prefs.gothit)
 		{
 			call = false;
 			StartCoroutine(waithit(0.1f));
@@ -109,11 +108,10 @@ public class meetinglarawin : MonoBehaviour
 
 	public virtual IEnumerator waitgameover(float waitTime)
 	{
-		bool yes = true;
 		GameObject Player = GameObject.Find("Player");
 		prefs.lose = true;
 		// The defeat banner is skipped if a win was already recorded.
-		if (prefs.dead == yes && !prefs.win)
+		if (prefs.dead && !prefs.win)
 		{
 			prefs.dead = false;
 			prefs.disableroll = true;
@@ -138,10 +136,9 @@ public class meetinglarawin : MonoBehaviour
 
 	public virtual IEnumerator waitLoadWin(float waitTime)
 	{
-		bool yes = true;
 		// The win banner is suppressed if a loss already set prefs.lose. The rest of the sequence
 		// still runs.
-		if (call2 == yes && !prefs.lose)
+		if (call2 && !prefs.lose)
 		{
 			Instantiate(winbanner, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			call2 = false;

@@ -54,7 +54,6 @@ public class meetingobertwin : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool yes = true;
 		reqtext.GetComponent<TextMesh>().text = RuntimeServices.op_Addition(string.Empty, prefs.scrawlerkills);
 		if (prefs.scrawlerkills <= 0)
 		{
@@ -86,19 +85,19 @@ public class meetingobertwin : MonoBehaviour
 			prefs.agold = prefs.score / 10;
 			StartCoroutine(waitgameover(3f));
 		}
-		if (prefs.scrawlerkills <= 0 && call == yes)
+		if (prefs.scrawlerkills <= 0 && call)
 		{
 			call = false;
 			StartCoroutine(waitLoadWin(2f));
 		}
-		if (prefs.endline == yes)
+		if (prefs.endline)
 		{
 			prefs.agold = prefs.score / 10;
 			StartCoroutine(waitgameover(3f));
 		}
 		// Hit recovery and the win trigger share call, so a pending hit delays the win check by
 		// 0.1 seconds.
-		if (call == yes && prefs.gothit == yes)
+		if (call && prefs.gothit)
 		{
 			call = false;
 			StartCoroutine(waithit(0.1f));
@@ -107,11 +106,10 @@ public class meetingobertwin : MonoBehaviour
 
 	public virtual IEnumerator waitgameover(float waitTime)
 	{
-		bool yes = true;
 		GameObject Player = GameObject.Find("Player");
 		prefs.lose = true;
 		// Runs only if no defeat has been shown and the level is not won.
-		if (prefs.dead == yes && !prefs.win)
+		if (prefs.dead && !prefs.win)
 		{
 			prefs.dead = false;
 			prefs.disableroll = true;
@@ -136,10 +134,9 @@ public class meetingobertwin : MonoBehaviour
 
 	public virtual IEnumerator waitLoadWin(float waitTime)
 	{
-		bool yes = true;
 		// A loss that was already recorded blocks the win banner. Spawning still pauses either
 		// way.
-		if (call2 == yes && !prefs.lose)
+		if (call2 && !prefs.lose)
 		{
 			Instantiate(winbanner, new Vector3(0f, 0f, 0f), Quaternion.identity);
 			call2 = false;

@@ -237,8 +237,6 @@ public class musclezombie : MonoBehaviour
     /// </summary>
     public IEnumerator Hit()
     {
-        // Always true, so the second check is the same as testing `this.attack`.
-        bool even = true;
         if (this.life == 10)
         {
             this.fzwalk = false;
@@ -360,7 +358,7 @@ public class musclezombie : MonoBehaviour
             this.fzleft = false;
             this.fzattack = false;
         }
-        if (this.life >= 1 && this.attack == even)
+        if (this.life >= 1 && this.attack)
         {
             this.fzwalk = false;
             this.fzhit1 = false;

@@ -65,10 +65,9 @@ public class musclezombienew : MonoBehaviour
 
     public void Update()
     {
-        bool flag = true;
         // While `deathcontinue` is set, every instance removes itself and leaves the explosion
         // corpse. No kill or gold is counted.
-        if (prefs.deathcontinue == flag)
+        if (prefs.deathcontinue)
         {
             prefs.Zombiescreen--;
             Destroy(base.gameObject);

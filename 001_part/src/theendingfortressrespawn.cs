@@ -92,9 +92,6 @@ public class theendingfortressrespawn : MonoBehaviour {
 	/// which aborts the rest of this Update.
 	/// </summary>
 	public virtual void  Update (){
-		// Used only in the comparisons prefs.bzcount == T, which behave the same as testing
-		// prefs.bzcount directly.
-		var T = true;
 		var helperspawn1 = GameObject.Find("helperrespawn1");
 		var helperspawn2 = GameObject.Find("helperrespawn2");
 		var helperspawn3 = GameObject.Find("helperrespawn3");
@@ -495,7 +492,7 @@ public class theendingfortressrespawn : MonoBehaviour {
 				if(!prefs.bzcount) Instantiate(Bosszombie, zombierespawn3.transform.position, Quaternion.identity);
 				// The boss branch and this branch are exclusive, because one tests !bzcount and
 				// the other bzcount == true.
-				if(prefs.bzcount == T){
+				if(prefs.bzcount){
 					Instantiate(crawlerzombie, zombierespawn4.transform.position, Quaternion.identity);
 					Instantiate(musclezombie, zombierespawn5.transform.position, Quaternion.identity);
 				}
@@ -520,7 +517,7 @@ public class theendingfortressrespawn : MonoBehaviour {
 				break;
 			case 5:
 				if(!prefs.bzcount) Instantiate(Bosszombie, zombierespawn3.transform.position, Quaternion.identity);
-				if(prefs.bzcount == T){
+				if(prefs.bzcount){
 					Instantiate(femalezombie, zombierespawn3.transform.position, Quaternion.identity);
 					Instantiate(musclezombie, zombierespawn4.transform.position, Quaternion.identity);
 					Instantiate(fatzombie, zombierespawn2.transform.position, Quaternion.identity);
@@ -528,7 +525,7 @@ public class theendingfortressrespawn : MonoBehaviour {
 				break;
 			case 4:
 				if(!prefs.bzcount) Instantiate(Bosszombie, zombierespawn3.transform.position, Quaternion.identity);
-				if(prefs.bzcount == T){
+				if(prefs.bzcount){
 					Instantiate(femalezombie, zombierespawn1.transform.position, Quaternion.identity);	
 					Instantiate(crawlerzombie, zombierespawn4.transform.position, Quaternion.identity);
 				}
@@ -544,7 +541,7 @@ public class theendingfortressrespawn : MonoBehaviour {
 				break;
 			case 1:
 				if(!prefs.bzcount) Instantiate(Bosszombie, zombierespawn3.transform.position, Quaternion.identity);
-				if(prefs.bzcount == T){ 
+				if(prefs.bzcount){ 
 					Instantiate(crawlerzombie, zombierespawn1.transform.position, Quaternion.identity);
 					Instantiate(fatzombie, zombierespawn2.transform.position, Quaternion.identity);
 					Instantiate(crawlerzombie, zombierespawn4.transform.position, Quaternion.identity);
@@ -552,7 +549,7 @@ public class theendingfortressrespawn : MonoBehaviour {
 				break;
 			case 0:
 				if(!prefs.bzcount) Instantiate(Bosszombie, zombierespawn3.transform.position, Quaternion.identity);
-				if(prefs.bzcount == T){
+				if(prefs.bzcount){
 					Instantiate(explodingzombie, zombierespawn1.transform.position, Quaternion.identity);
 					Instantiate(explodingzombie, zombierespawn3.transform.position, Quaternion.identity);
 				}

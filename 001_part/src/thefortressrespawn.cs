@@ -78,8 +78,6 @@ bosszmbInterval = 50;
 //**************************************************//
 //*************************************************//
 void Update () {
-// Comparing bzcount with this constant gives the same result as testing bzcount directly.
-const bool dia = true;
 var b1 = GameObject.Find("helperrespawn1");
 var b2 = GameObject.Find("helperrespawn2");
 var b3 = GameObject.Find("helperrespawn3");
@@ -479,7 +477,7 @@ if(!prefs.bzcount) {
 // run once bzcount is false again.
 Instantiate(Bosszombie, respawn3.transform.position, Quaternion.identity);
 }
-if(prefs.bzcount == dia) {
+if(prefs.bzcount) {
 Instantiate(fatzombie, respawn2.transform.position, Quaternion.identity);
 Instantiate(crawlerzombie, respawn4.transform.position, Quaternion.identity);
 Instantiate(musclezombie, respawn5.transform.position, Quaternion.identity);
@@ -509,7 +507,7 @@ case 5:
 if(!prefs.bzcount) {
 Instantiate(Bosszombie, respawn3.transform.position, Quaternion.identity);
 }
-if(prefs.bzcount == dia) {
+if(prefs.bzcount) {
 Instantiate(femalezombie, respawn3.transform.position, Quaternion.identity);
 Instantiate(musclezombie, respawn4.transform.position, Quaternion.identity);
 }
@@ -518,7 +516,7 @@ case 4:
 if(!prefs.bzcount) {
 Instantiate(Bosszombie, respawn3.transform.position, Quaternion.identity);
 }
-if(prefs.bzcount == dia) {
+if(prefs.bzcount) {
 Instantiate(femalezombie, respawn.transform.position, Quaternion.identity);
 Instantiate(fatzombie, respawn2.transform.position, Quaternion.identity);
 }
@@ -535,7 +533,7 @@ case 1:
 if(!prefs.bzcount) {
 Instantiate(Bosszombie, respawn3.transform.position, Quaternion.identity);
 }
-if(prefs.bzcount == dia) {
+if(prefs.bzcount) {
 Instantiate(crawlerzombie, respawn.transform.position, Quaternion.identity);
 Instantiate(crawlerzombie, respawn4.transform.position, Quaternion.identity);
 }
@@ -544,7 +542,7 @@ case 0:
 if(!prefs.bzcount) {
 Instantiate(Bosszombie, respawn3.transform.position, Quaternion.identity);
 }
-if(prefs.bzcount == dia) {
+if(prefs.bzcount) {
 Instantiate(explodingzombie, respawn.transform.position, Quaternion.identity);
 Instantiate(fatzombie, respawn2.transform.position, Quaternion.identity);
 }

@@ -21,7 +21,6 @@ public class tutorialwin : MonoBehaviour {
 		}	
 		
 		public void Update () {
-		bool x = true;
 		
 		GameObject EventHand = GameObject.Find("EventHandler");
 		// Clamps a negative count to zero so the win check below still matches.
@@ -48,11 +47,11 @@ public class tutorialwin : MonoBehaviour {
 			}
 			// call stops the win coroutine from being started again every frame while the count
 			// stays at zero.
-			if(prefs.Zombiespawn <= 0 && (call == x)){
+			if(prefs.Zombiespawn <= 0 && call){
 				call = false;
 				StartCoroutine(waitLoadWin(2.0f));//load final level
 			}
-			if(prefs.endline == x){
+			if(prefs.endline){
 					prefs.agold = prefs.score / 10;
 				if(prefs.plvl > prefs.slvl)prefs.slvl = prefs.plvl;
 				OnSave();
@@ -62,7 +61,7 @@ public class tutorialwin : MonoBehaviour {
 			
 			// call also gates the hit reset, so a hit landing during the win delay is not cleared
 			// until the scene changes.
-			if((call == x) && (prefs.gothit == x)){
+			if(call && prefs.gothit){
 				call = false;
 				StartCoroutine(waithit(0.1f));
 				}

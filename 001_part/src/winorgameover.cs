@@ -115,11 +115,10 @@ public class winorgameover : MonoBehaviour
 	public virtual IEnumerator waitLoadGameOver(float waitTime)
 	{
 		{
-			bool @true = true;
 
 			// prefs.dead is set true in Start and cleared here, so banners and death effects
 			// appear once per level load.
-			if (prefs.dead == @true)
+			if (prefs.dead)
 			{
 				GameObject Player = GameObject.Find("Player");
 				prefs.dead = false;
@@ -149,9 +148,8 @@ public class winorgameover : MonoBehaviour
 	public virtual IEnumerator waitLoadWin(float waitTime)
 	{
 		{
-			bool @true = true;
 			Time.timeScale = 1;
-			if (this.callonce == @true)
+			if (this.callonce)
 			{
 				this.callonce = false;
 				Instantiate(winbanner, new Vector3(0, 0, 0), Quaternion.identity);
