@@ -19,7 +19,6 @@ public class janafriendwin : MonoBehaviour {
 	/// Shared by the hit cooldown and the win delay; while one is pending, the other cannot start.
 	/// </summary>
 	public bool call = true;
-	private bool winstarted = false;
 	public GameObject reqtext; 
 	
 		// LOSEWIN
@@ -99,9 +98,8 @@ public class janafriendwin : MonoBehaviour {
 		// Clamped to 0 so the display never shows a negative count.
 		prefs.sfemalekills = 0;
 		
-		if (call == true && !winstarted) {	
+		if (call == true) {	
 		call = false;
-		winstarted = true;
 		StartCoroutine (waitLoadWin(2f));
 		}
 
@@ -207,7 +205,7 @@ if (prefs.endline == true)
 	OnSave();
 	prefs.AllowZombiespawn = true;
 	prefs.gothit = false;
-	call = true;
+	call = prefs.sfemalekills > 0;
 	//GET EVENT HANDLER//
     GameObject EventHand = GameObject.Find ("EventHandler");
 	

@@ -13,7 +13,6 @@ public class surroundedwin : MonoBehaviour
 	public bool callonce = true;
 	
 	public bool call2 = true;
-	private bool winStarted = false;
 	
 	public bool dead = true;
 	public Transform janadead;
@@ -60,16 +59,12 @@ public class surroundedwin : MonoBehaviour
 		}
 		
 		if(prefs.Zombiespawn <=0){
-			// call is cleared here and only set again at the end of waitLoadWin, and winStarted
-			// holds until zombies spawn again, so the win sequence starts once per round.
-			if(call == true && !winStarted){
+			// call is cleared here and set again at the end of waitLoadWin only while zombies
+			// remain, so the win sequence starts once.
+			if(call == true){
 				call = false;
-				winStarted = true;
 				StartCoroutine(waitLoadWin(2));
 			}
-		}
-		else{
-			winStarted = false;
 		}
 		if(prefs.endline == true){
 			prefs.agold = prefs.score/10;
@@ -146,7 +141,7 @@ public class surroundedwin : MonoBehaviour
 		OnSave ();
 		prefs.AllowZombiespawn = true;
 		prefs.gothit = false;
-		call = true;
+		call = prefs.Zombiespawn > 0;
 		GameObject EventHand = GameObject.Find("EventHandler");
 	}
 	

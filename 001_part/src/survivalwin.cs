@@ -21,7 +21,6 @@ public class survivalwin : MonoBehaviour
 	private float timedspawn;
 	public GameObject reqtext;
 	public bool call2 = true;
-	private bool winstarted;
 	
 	public bool dead = true;
 	public Transform janadead;
@@ -77,11 +76,10 @@ public class survivalwin : MonoBehaviour
 		}
 		
 		if(surviveminutes >=5){
-			// winstarted keeps the win sequence from starting again while the clock still reads five
-			// or more minutes.
-			if(call == true && !winstarted){
+			// call stays false once waitLoadWin has run, as the clock still reads five minutes, so
+			// the win sequence starts once.
+			if(call == true){
 				call = false;
-				winstarted = true;
 				StartCoroutine(waitLoadWin(2));
 			}
 		}
@@ -150,7 +148,7 @@ public class survivalwin : MonoBehaviour
 		OnSave ();
 		prefs.AllowZombiespawn = true;
 		prefs.gothit = false;
-		call = true;
+		call = surviveminutes < 5;
 	}
 	
 	public IEnumerator autoSaveEnable (){

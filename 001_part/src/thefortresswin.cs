@@ -13,7 +13,6 @@ public class thefortresswin : MonoBehaviour {
 	public GameObject reqtext;
 	public bool call2 = true;
 	public bool dead = true;
-	private bool winStarted = false;
 
 	public Transform janadead;
 	public Transform janatele;
@@ -71,11 +70,10 @@ public class thefortresswin : MonoBehaviour {
         }
 		
 		//Checks if boss has been defeated.
-		if (prefs.sbosskills <= 0 && call == true && winStarted == false)
+		if (prefs.sbosskills <= 0 && call == true)
 	  {
 		  //Spawns finish line and such.
 		  call = false;
-		  winStarted = true;
 		    StartCoroutine(waitLoadWin(2));
 	  }
 
@@ -179,8 +177,8 @@ public class thefortresswin : MonoBehaviour {
 			 OnSave();
 			 prefs.AllowZombiespawn = true;
 			 prefs.gothit = false;
-			 // This reopens the hit check; the win check stays closed once started.
-			 call = true;
+			 // This reopens the hit and win checks only while bosses remain.
+			 call = prefs.sbosskills > 0;
 			GameObject EventHand = GameObject.Find("EventHandler");
 }
 	
