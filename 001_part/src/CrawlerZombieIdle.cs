@@ -74,6 +74,8 @@ public class CrawlerZombieIdle  : MonoBehaviour  {
 
 		public  void  OnTriggerEnter  (Collider other)
 		{
+			if (dead)
+				return;
 			// Both audio objects are looked up on every trigger and used without a null check, so
 			// the scene must contain them by these exact names.
 			GameObject  zomb2sound  = GameObject.Find("z2Audio");
@@ -105,7 +107,7 @@ public class CrawlerZombieIdle  : MonoBehaviour  {
 
 			// Once life is 0 the hit branch is skipped, and the dead flag keeps any further
 			// contact before Destroy takes effect from paying the kill again.
-			if(other.gameObject.tag == "rifle" && life <= 0 && !dead) {
+			if(other.gameObject.tag == "rifle" && life <= 0) {
 				dead = true;
 				// A kill clears denemySpawn and counts in enemySpawn, which feed the spawner.
 				prefs.denemySpawn = false;
@@ -154,7 +156,7 @@ public class CrawlerZombieIdle  : MonoBehaviour  {
 			}
 			}
 
-			if(other.gameObject.tag == "bullet" && life <= 0 && !dead) {
+			if(other.gameObject.tag == "bullet" && life <= 0) {
 				dead = true;
 				prefs.denemySpawn = false;
 				prefs.enemySpawn++;
@@ -207,7 +209,7 @@ public class CrawlerZombieIdle  : MonoBehaviour  {
 
 			
 
-			if(other.gameObject.tag == "explode" && life <= 0 && !dead) {
+			if(other.gameObject.tag == "explode" && life <= 0) {
 				dead = true;
 				breaksound.GetComponent<AudioSource>().Play();
 				life = 0;
