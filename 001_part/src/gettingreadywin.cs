@@ -101,6 +101,7 @@ if (prefs.endline == true)
 			prefs.agold = prefs.score / 10;
 			if (prefs.plvl > prefs.slvl)prefs.slvl = prefs.plvl;
 			OnSave();
+			EventHand = GameObject.Find ("EventHandler");
             Destroy (EventHand);
 			UnityEngine.Application.LoadLevel ("gameover");
 			
